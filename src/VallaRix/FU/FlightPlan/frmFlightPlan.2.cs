@@ -225,7 +225,7 @@ namespace VallaRix.FU.FlightPlan
 				case "TBProperties" :
 					int L;
 					frmHourFuel frmH = new frmHourFuel();
-					frmH.Language=this.Language;
+					frmH.Language=Language;
 					frmH.HourFuel=HourFuel;
 					frmH.FPTitle=FPTitle;
 					frmH.PlanID=PlanID;
@@ -267,7 +267,7 @@ namespace VallaRix.FU.FlightPlan
 					break;
 				case "TBFPUpload" :
 					VallaRix.FU.FlightPlan.frmFPUpload frmFU = new frmFPUpload();
-					frmFU.Language=this.Language;
+					frmFU.Language=Language;
 					frmFU.Title=FPTitle;
 					frmFU.Pilot=FPPilot;
 					frmFU.Departure=FPDeparture;
@@ -300,7 +300,7 @@ namespace VallaRix.FU.FlightPlan
 					bool iSoD;
 					int i;
 					frmPlanItem frmP = new frmPlanItem();
-					frmP.Language=this.Language;
+					frmP.Language=Language;
 					frmP.IconElement=DefaultIcon;
 					frmP.AltService=MyElevationService;
 					// The waypoint ID is prefilled with the plan ID and a dash. For example, plan
@@ -412,7 +412,7 @@ namespace VallaRix.FU.FlightPlan
 					break;
 				case "TBDeclination" :
 					frmMagneticDeclination frmDecl = new frmMagneticDeclination();
-					frmDecl.Language=this.Language;
+					frmDecl.Language=Language;
 					frmDecl.FrmType=1;
 					CurrentRow=dataGrid1.CurrentRowIndex;
 					frmDecl.LatDegrees=MyPlanRows[CurrentRow].LatDegrees;
@@ -435,7 +435,7 @@ namespace VallaRix.FU.FlightPlan
 					bool anyFound;
 					anyFound=false;
 					VallaRix.FU.FlightPlan.frmGetTerrainAlt frmGTA = new VallaRix.FU.FlightPlan.frmGetTerrainAlt();
-					frmGTA.Language=this.Language;
+					frmGTA.Language=Language;
 					// For stored flags, any value other than "0" counts as true. int.Parse throws
 					// if a stored number is missing or not numeric.
 					frmGTA.ReadTerrain=(getStoreService("ReadTerrain")!="0");
@@ -531,7 +531,7 @@ namespace VallaRix.FU.FlightPlan
 					string ETEState;
 					ETEState=getStoreService("ETEState");
 					frmGraphAltitude frmG = new frmGraphAltitude();
-					frmG.Language=this.Language;
+					frmG.Language=Language;
 					frmG.UnitsKT=(this.PrintMeasureUnit==2);
 					frmG.ETEState=(ETEState=="1");
 					string TheTitle="";
@@ -608,7 +608,7 @@ namespace VallaRix.FU.FlightPlan
 					if(TheAltitude==0)
 						TheAltitude=MyPlanRows[CurrentRow].Altitude;
 					VallaRix.FU.FlightPlan.frmAltitude frmAlt = new VallaRix.FU.FlightPlan.frmAltitude();
-					frmAlt.Language=this.Language;
+					frmAlt.Language=Language;
 					frmAlt.Altitude=TheAltitude;
 					if(frmAlt.ShowDialog(this)==DialogResult.OK)
 					{
@@ -648,7 +648,7 @@ namespace VallaRix.FU.FlightPlan
 					if(TheSpeed==0)
 						TheSpeed=MyPlanRows[CurrentRow].Speed;
 					frmSpeed frmSp = new VallaRix.FU.FlightPlan.frmSpeed();
-					frmSp.Language=this.Language;
+					frmSp.Language=Language;
 					frmSp.Speed=TheSpeed;
 					if(frmSp.ShowDialog(this)==DialogResult.OK)
 					{
@@ -699,7 +699,7 @@ namespace VallaRix.FU.FlightPlan
 							WPStart=MyPlanRows[CurrentRow].IDDescription.Substring(0,PreviousLen);
 					}
 					VallaRix.FU.FlightPlan.frmFlightPlanID frmID = new VallaRix.FU.FlightPlan.frmFlightPlanID();
-					frmID.Language=this.Language;
+					frmID.Language=Language;
 					frmID.PlanID=WPStart;
 					frmID.FlightPlanID=PlanID;
 					if(frmID.ShowDialog(this)==DialogResult.OK)
@@ -760,7 +760,7 @@ namespace VallaRix.FU.FlightPlan
 					iSelAny=false;
 					ContWP=0;
 					VallaRix.FU.FlightPlan.frmMetarReader frmMetar = new VallaRix.FU.FlightPlan.frmMetarReader();
-					frmMetar.Language=this.Language;
+					frmMetar.Language=Language;
 					frmMetar.AircraftPosCodSource=AircraftPosCodSource;
 					frmMetar.Miles=MilesRange;
 					CurrentRow=dataGrid1.CurrentRowIndex;
@@ -879,7 +879,7 @@ namespace VallaRix.FU.FlightPlan
 					break;
 				case "TBSettings" :
 					frmSettings frmS = new frmSettings();
-					frmS.Language=this.Language;
+					frmS.Language=Language;
 					frmS.HourFuel=DefaultFuel;
 					frmS.Speed=DefaultSpeed;
 					frmS.SpeedType=SpeedType;

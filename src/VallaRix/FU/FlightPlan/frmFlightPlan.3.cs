@@ -7,8 +7,6 @@ using System.Globalization;
 #if DOTNET2
 using System.Text;
 #endif
-using VallaRix.FU.Utilities;
-using VallaRix.FU.WebServices;
 
 namespace VallaRix.FU.FlightPlan
 {
@@ -812,7 +810,7 @@ namespace VallaRix.FU.FlightPlan
 								MyTitle="<wpt lat=\""+MyPlanRows[APIndex].LatitudeDecimal.ToString().Replace(",",".")+"\"";
 								MyTitle+=" lon=\""+MyPlanRows[APIndex].LongitudeDecimal.ToString().Replace(",",".")+"\">";
 								MyFile.WriteLine(MyTitle);
-								MyFile.WriteLine(" <ele>"+Math.Round(ft2m(MyPlanRows[APIndex].Altitude)).ToString().Replace(",",".")+"</ele>");
+								MyFile.WriteLine(" <ele>"+Math.Round((double)ft2m(MyPlanRows[APIndex].Altitude)).ToString().Replace(",",".")+"</ele>");
 								MyFile.WriteLine(" <name>"+(ConvertXML(MyPlanRows[APIndex].IDDescription))+"</name>");
 								MyFile.WriteLine(" <cmt>"+ConvertXML(MyPlanRows[APIndex].Description)+"</cmt>");
 								MyFile.WriteLine(" <desc>"+ConvertXML(MyPlanRows[APIndex].Description)+"</desc>");
@@ -841,7 +839,7 @@ namespace VallaRix.FU.FlightPlan
 								MyTitle="<rtept lat=\""+MyPlanRows[MyIndex2].LatitudeDecimal.ToString().Replace(",",".")+"\"";
 								MyTitle+=" lon=\""+MyPlanRows[MyIndex2].LongitudeDecimal.ToString().Replace(",",".")+"\">";
 								MyFile.WriteLine(MyTitle);
-								MyFile.WriteLine(" <ele>"+Math.Round(ft2m(MyPlanRows[MyIndex2].Altitude)).ToString().Replace(",",".")+"</ele>");
+								MyFile.WriteLine(" <ele>"+Math.Round((double)ft2m(MyPlanRows[MyIndex2].Altitude)).ToString().Replace(",",".")+"</ele>");
 								MyFile.WriteLine(" <name>"+(ConvertXML(MyPlanRows[MyIndex2].IDDescription))+"</name>");
 								MyFile.WriteLine(" <cmt>"+ConvertXML(MyPlanRows[MyIndex2].Description)+"</cmt>");
 								MyFile.WriteLine(" <desc>"+ConvertXML(MyPlanRows[MyIndex2].Description)+"</desc>");

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using VallaRix.FU.Windows;
 using VallaRix.FU.Formulas;
 
 namespace VallaRix.FU.FlightPlan

@@ -4,7 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using VallaRix.FU.Airspaces;
 using System.Data;
 using System.Data.OleDb;
 

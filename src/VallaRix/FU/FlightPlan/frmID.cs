@@ -1,0 +1,12 @@
+// PLACEHOLDER: members only, to be replaced by the real dialog.
+using System;
+using System.Windows.Forms;
+
+namespace VallaRix.FU.FlightPlan
+{
+	public class frmID : System.Windows.Forms.Form
+	{
+		internal ILanguage Language { get; set; }
+		public string ID { get; set; }
+	}
+}

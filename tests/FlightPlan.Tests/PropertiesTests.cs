@@ -1,0 +1,218 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Windows.Forms;
+using VallaRix.FU.Formulas;
+using VallaRix.FU.FlightPlan;
+using Xunit;
+using static FlightPlan.Tests.TestHelpers;
+
+namespace FlightPlan.Tests
+{
+	/// <summary>
+	/// Plan properties (frmHourFuel), declination with sunrise and sunset (frmMagneticDeclination)
+	/// and settings with the compass deviation table (frmSettings), through the toolbar.
+	/// </summary>
+	public class PropertiesTests
+	{
+		static readonly DateTime Solstice = new DateTime(2007, 6, 21);
+
+		static PlanItem Row(string id, int lat, int lon)
+		{
+			return new PlanItem(id, lat, 0, 0, false, lon, 0, 0, false, 0, 0, 170, 0, 0, 0, 18, id);
+		}
+
+		static frmFlightPlan FormWithRows(params PlanItem[] rows)
+		{
+			frmFlightPlan form = NewForm();
+			Set(form, "MyPlanRows", rows);
+			Call(form, "CalcPlan");
+			return form;
+		}
+
+		static double Hours(string shown)
+		{
+			return TimeSpan.Parse(shown.Replace(" UTC", "")).TotalHours;
+		}
+
+		[Fact]
+		public void PropertiesChangeTitleFuelAndDateAndTheFplKeepsThem()
+		{
+			frmFlightPlan form = FormWithRows(Row("A", 45, 9), Row("B", 45, 10));
+			string fpl = Path.GetTempFileName();
+			try
+			{
+				WithDialogs(() => Click(form, "TBProperties"), f =>
+				{
+					Assert.Equal("Flight plan properties", f.Text);
+					Get<TextBox>(f, "textBoxTitle").Text = "Milano - Torino";
+					Get<TextBox>(f, "textBoxFuel").Text = "25";
+					Get<RadioButton>(f, "radioSelected").Checked = true;
+					Get<DateTimePicker>(f, "dateTimePicker1").Value = Solstice;
+					Get<Button>(f, "button1").PerformClick();
+					return DialogResult.OK;
+				});
+				Assert.True(Get<bool>(form, "NeedSave"));
+				Assert.Equal(25 / 60.0 * Get<PlanItem[]>(form, "MyPlanRows")[0].ETE, Get<PlanItem[]>(form, "MyPlanRows")[0].Fuel, 6);
+				Call(form, "WriteFpl", fpl);
+				string[] lines = File.ReadAllLines(fpl);
+				Assert.Contains("Milano - Torino", lines);
+				Assert.Contains("25", lines);
+				Assert.Contains("20070621", lines);
+				Assert.DoesNotContain("AutomaticFlightDate", lines);
+			}
+			finally { File.Delete(fpl); form.Dispose(); }
+		}
+
+		[Fact]
+		public void ComputedDeclinationBecomesThePlansTypedOne()
+		{
+			frmFlightPlan form = FormWithRows(Row("A", 45, 9), Row("B", 45, 10));
+			try
+			{
+				Assert.True(Get<bool>(form, "AutomaticMagneticDeclination"));
+				WithDialogs(() => Click(form, "TBProperties"), f =>
+				{
+					if (f is frmMagneticDeclination)
+					{
+						Assert.Equal("Compute magnetic declination", f.Text);
+						Get<TextBox>(f, "textBox1").Text = "45";
+						Get<TextBox>(f, "textBox4").Text = "9";
+						Get<DateTimePicker>(f, "dateTimePicker1").Value = Solstice;
+						return DialogResult.OK;
+					}
+					Get<RadioButton>(f, "radioSelected").Checked = true;
+					Get<DateTimePicker>(f, "dateTimePicker1").Value = Solstice;
+					Get<Button>(f, "button3").PerformClick();
+					Assert.False(Get<CheckBox>(f, "checkBoxAutomatic").Checked);
+					Get<Button>(f, "button1").PerformClick();
+					return DialogResult.OK;
+				});
+				double expected = new MagneticDeclination().geoMagGetDecRet(45, 9, 0, 6, 21, 2007);
+				Assert.False(Get<bool>(form, "AutomaticMagneticDeclination"));
+				Assert.Equal(expected, Get<double>(form, "MagneticDeclination"), 6);
+			}
+			finally { form.Dispose(); }
+		}
+
+		[Fact]
+		public void DeclinationSunriseAndSunsetAt45N9EOnTheSolstice()
+		{
+			frmFlightPlan form = FormWithRows(Row("A", 45, 9), Row("B", 45, 10));
+			try
+			{
+				Set(form, "AutomaticFlightDate", false);
+				Set(form, "FlightDate", Solstice);
+				string dec = null, rise = null, set = null, caption = null;
+				WithDialogs(() => Click(form, "TBDeclination"), f =>
+				{
+					caption = f.Text;
+					dec = Get<Label>(f, "labelDeclination").Text;
+					rise = Get<Label>(f, "labelSunrise").Text;
+					set = Get<Label>(f, "labelSunset").Text;
+					Assert.False(Get<Button>(f, "button1").Visible);
+					return DialogResult.Cancel;
+				});
+				Assert.Equal("Magnetic declination", caption);
+				Assert.Equal(frmMagneticDeclination.FormatDeclination(new MagneticDeclination().geoMagGetDecRet(45, 9, 0, 6, 21, 2007)), dec);
+				Assert.InRange(Hours(rise), 3 + 37 / 60.0 - 0.05, 3 + 37 / 60.0 + 0.05);
+				Assert.InRange(Hours(set), 19 + 14 / 60.0 - 0.05, 19 + 14 / 60.0 + 0.05);
+			}
+			finally { form.Dispose(); }
+		}
+
+		[Fact]
+		public void WestLongitudeAndTheDayLineAreHandled()
+		{
+			// New York, 40°43'N 74°00'W: sunrise 09:25 and sunset 00:31 UTC (of the next UTC day).
+			frmMagneticDeclination f = new frmMagneticDeclination();
+			f.Language = new English();
+			f.FrmType = 2;
+			f.LatDegrees = 40; f.LatMinutes = 43;
+			f.LonDegrees = 74; f.WestHemisphere = true;
+			f.DataCalcolo = Solstice;
+			f.Show();
+			Application.DoEvents();
+			Assert.InRange(Hours(Get<Label>(f, "labelSunrise").Text), 9 + 25 / 60.0 - 0.05, 9 + 25 / 60.0 + 0.05);
+			Assert.InRange(Hours(Get<Label>(f, "labelSunset").Text), 31 / 60.0 - 0.05, 31 / 60.0 + 0.05);
+			Assert.True(f.Declination < 0);
+			Assert.EndsWith(" W", Get<Label>(f, "labelDeclination").Text);
+			f.Dispose();
+		}
+
+		[Fact]
+		public void NoSunriseInPolarDayOrNight()
+		{
+			Assert.True(double.IsNaN(SunTimes.Sunrise(80, 15, Solstice)));
+			Assert.True(double.IsNaN(SunTimes.Sunset(80, 15, new DateTime(2007, 12, 21))));
+			Assert.Equal("--:--", frmMagneticDeclination.FormatTime(double.NaN));
+		}
+
+		static void SetDeviation(Form f, int row, uint degrees, bool west)
+		{
+			DataGrid grid = Get<DataGrid>(f, "dataGrid1");
+			grid[row, 1] = degrees;
+			grid[row, 2] = west;
+		}
+
+		[Fact]
+		public void DeviationSetInSettingsIsStoredAndTurns090Into093()
+		{
+			// Equator rows: the course is exactly 090.
+			frmFlightPlan form = FormWithRows(Row("A", 0, 9), Row("B", 0, 10));
+			bool pushed = Get<ToolBar>(form, "toolBar1").Buttons["TBMagnetic"].Pushed;
+			try
+			{
+				Set(form, "AutomaticMagneticDeclination", false);
+				Set(form, "MagneticDeclination", 0.0);
+				if (!pushed) Click(form, "TBMagnetic");
+				Assert.Equal(90, Get<PlanItem[]>(form, "MyPlanRows")[0].Heading);
+				WithDialogs(() => Click(form, "TBSettings"), f =>
+				{
+					Assert.Equal("Settings", f.Text);
+					Get<CheckBox>(f, "checkBox1").Checked = true;
+					SetDeviation(f, 6, 3, true);
+					Get<Button>(f, "button1").PerformClick();
+					return DialogResult.OK;
+				});
+				Assert.Equal(93, Get<PlanItem[]>(form, "MyPlanRows")[0].Heading);
+				Assert.Equal("yes", Call(form, "getStoreService", "DefaultMagneticDeviation"));
+				Set(form, "DefaultDeviation", new ArrayList());
+				Call(form, "getStoreMagneticDeviation");
+				DeviationItem stored = (DeviationItem)Get<ArrayList>(form, "DefaultDeviation")[6];
+				Assert.Equal("090°", stored.Course);
+				Assert.Equal(3u, stored.Degrees);
+				Assert.True(stored.WestHemisphere);
+			}
+			finally
+			{
+				// The store is shared by the tests: its deviation and switches go back.
+				ArrayList dev = Get<ArrayList>(form, "DefaultDeviation");
+				if (dev.Count == 24) { ((DeviationItem)dev[6]).Degrees = 0; ((DeviationItem)dev[6]).WestHemisphere = false; }
+				Call(form, "setStoreMagneticDeviation");
+				Call(form, "setStoreService", "DefaultMagneticDeviation", "no");
+				if (!pushed) Click(form, "TBMagnetic");
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void CancelledSettingsLeaveTheTableAsItWas()
+		{
+			frmFlightPlan form = FormWithRows(Row("A", 0, 9), Row("B", 0, 10));
+			try
+			{
+				ArrayList before = Get<ArrayList>(form, "DefaultDeviation");
+				WithDialogs(() => Click(form, "TBSettings"), f =>
+				{
+					SetDeviation(f, 6, 5, true);
+					return DialogResult.Cancel;
+				});
+				Assert.Same(before, Get<ArrayList>(form, "DefaultDeviation"));
+				Assert.Equal(0u, ((DeviationItem)before[6]).Degrees);
+				Assert.False(((DeviationItem)before[6]).WestHemisphere);
+			}
+			finally { form.Dispose(); }
+		}
+	}
+}

@@ -192,7 +192,7 @@ namespace VallaRix.FU.FlightPlan{
 				}
 
 		
-				oNodesRoute = oNodeRoute.SelectNodes("//gpxfile:rtept", oNameSpaceMgr);
+				oNodesRoute = oNodeRoute.SelectNodes(".//gpxfile:rtept", oNameSpaceMgr);
 			
 				PlanItem[] wptPlanItemRouteMin=new PlanItem[oNodesRoute.Count];
 				int intPlanItemCounter=0;

@@ -87,7 +87,8 @@ namespace VallaRix.FU.FlightPlan
 						// straight after, so the flag is true only while a toolbar Save is
 						// running.
 						SaveButton=true;
-						SaveFlightPlanFile();
+						if(SaveFlightPlanFile())
+							NeedSave=false;
 						SaveButton=false;
 					}
 					else

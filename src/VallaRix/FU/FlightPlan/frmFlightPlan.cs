@@ -418,9 +418,8 @@ namespace VallaRix.FU.FlightPlan
         }
 
         /// <summary>
-        /// Returns true when closing or discarding the plan must be cancelled. After "Yes" with a
-        /// known file, the save runs but the method still returns true, so the close is cancelled.
-        /// Only a successful Save As, or "No", allows it to proceed.
+        /// Returns true when closing or discarding the plan must be cancelled. A successful save
+        /// after "Yes", or "No", allows it to proceed.
         /// </summary>
         private bool CheckAbort()
         {
@@ -436,7 +435,11 @@ namespace VallaRix.FU.FlightPlan
                         if (!(string.IsNullOrEmpty(ChosenFile)))
                         {
                             SaveButton = true;
-                            SaveFlightPlanFile();
+                            if (SaveFlightPlanFile())
+                            {
+                                NeedSave = false;
+                                myRes = false;
+                            }
                             SaveButton = false;
                         }
                         else

@@ -93,7 +93,6 @@ namespace VallaRix.FU.FlightPlan {
 					BytePosition = br.ReadInt16();
 					BytePosition = br.ReadInt16();
 					BytePosition = br.ReadInt16();
-					BytePosition = br.ReadInt16();
 
 					BytePosition = br.ReadInt16();
 					TheSymbols = new char[BytePosition];

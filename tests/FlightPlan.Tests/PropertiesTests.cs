@@ -17,6 +17,13 @@ namespace FlightPlan.Tests
 	{
 		static readonly DateTime Solstice = new DateTime(2007, 6, 21);
 
+		static PropertiesTests()
+		{
+			// StoreTests' static constructor points Application.StartupPath at the build's
+			// folder, where FixDB.mdb is made; without it a run of these tests alone finds no store.
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(StoreTests).TypeHandle);
+		}
+
 		static PlanItem Row(string id, int lat, int lon)
 		{
 			return new PlanItem(id, lat, 0, 0, false, lon, 0, 0, false, 0, 0, 170, 0, 0, 0, 18, id);
@@ -70,7 +77,8 @@ namespace FlightPlan.Tests
 			frmFlightPlan form = FormWithRows(Row("A", 45, 9), Row("B", 45, 10));
 			try
 			{
-				Assert.True(Get<bool>(form, "AutomaticMagneticDeclination"));
+				Set(form, "AutomaticMagneticDeclination", true);
+				bool automaticAfter = true;
 				WithDialogs(() => Click(form, "TBProperties"), f =>
 				{
 					if (f is frmMagneticDeclination)
@@ -83,11 +91,17 @@ namespace FlightPlan.Tests
 					}
 					Get<RadioButton>(f, "radioSelected").Checked = true;
 					Get<DateTimePicker>(f, "dateTimePicker1").Value = Solstice;
-					Get<Button>(f, "button3").PerformClick();
-					Assert.False(Get<CheckBox>(f, "checkBoxAutomatic").Checked);
-					Get<Button>(f, "button1").PerformClick();
-					return DialogResult.OK;
+					// The nested dialog is opened from frmHourFuel's own loop, so that it is
+					// answered too; OK follows once it has closed.
+					f.BeginInvoke((Action)(() =>
+					{
+						Get<Button>(f, "button3").PerformClick();
+						automaticAfter = Get<CheckBox>(f, "checkBoxAutomatic").Checked;
+						Get<Button>(f, "button1").PerformClick();
+					}));
+					return DialogResult.None;
 				});
+				Assert.False(automaticAfter);
 				double expected = new MagneticDeclination().geoMagGetDecRet(45, 9, 0, 6, 21, 2007);
 				Assert.False(Get<bool>(form, "AutomaticMagneticDeclination"));
 				Assert.Equal(expected, Get<double>(form, "MagneticDeclination"), 6);

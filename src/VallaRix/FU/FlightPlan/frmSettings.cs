@@ -338,7 +338,8 @@ namespace VallaRix.FU.FlightPlan{
 		{
 			// This runs before the OK DialogResult closes the form, so the properties are
 			// committed only on OK. A cell still being edited is committed first.
-			dataGrid1.EndEdit(null, dataGrid1.CurrentRowIndex, false);
+			DataGridCell cell=dataGrid1.CurrentCell;
+			dataGrid1.EndEdit(dataGridTableStyle1.GridColumnStyles[cell.ColumnNumber], cell.RowNumber, false);
 			HourFuel=int.Parse(textBox1.Text);
 			Speed=int.Parse(textBox2.Text);
 			if(radioIAS.Checked)

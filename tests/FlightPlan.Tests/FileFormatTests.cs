@@ -164,8 +164,9 @@ namespace FlightPlan.Tests
 			WithDialogs(() =>
 			{
 				Assert.Equal(1, PrintAllPages(form, 1));
-				Assert.Equal(2, Get<int>(form, "ItemToPrint"));
 				Assert.Equal(1, PrintAllPages(form, 2));
+				// The last page resets the counters, so the next run starts from page one.
+				Assert.Equal(0, Get<int>(form, "ItemToPrint"));
 			});
 			Assert.Empty(Messages);
 		}

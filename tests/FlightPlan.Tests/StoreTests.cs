@@ -15,23 +15,10 @@ namespace FlightPlan.Tests
 	/// </summary>
 	public class StoreTests
 	{
-		[DllImport("__Internal")]
-		static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
-		static StoreTests()
-		{
-			// Under dotnet test Application.StartupPath is the test host's folder in the SDK; Mono
-			// takes it from argv[0], so point that at FlightPlan.exe beside the tests, where the
-			// build copies FixDB.sql.
-			string[] args = Environment.GetCommandLineArgs();
-			args[0] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FlightPlan.exe");
-			mono_runtime_set_main_args(args.Length, args);
-		}
-
 		public StoreTests()
 		{
-			File.Delete(Path.Combine(Application.StartupPath, "FixDB.mdb"));
 			Messages.Clear();
+			File.Delete(Path.Combine(Application.StartupPath, "FixDB.mdb"));
 		}
 
 		[Fact]

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.InteropServices;
 using System.Reflection;
 using System.Windows.Forms;
 using VallaRix.FU.FlightPlan;
@@ -14,6 +16,19 @@ namespace FlightPlan.Tests
 	/// </summary>
 	internal static class TestHelpers
 	{
+		[DllImport("__Internal")]
+		static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+		static TestHelpers()
+		{
+			// Under dotnet test Application.StartupPath is the test host's folder in the SDK; Mono
+			// takes it from argv[0], so point that at FlightPlan.exe beside the tests, where the
+			// build copies FixDB.sql.
+			string[] args = Environment.GetCommandLineArgs();
+			args[0] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FlightPlan.exe");
+			mono_runtime_set_main_args(args.Length, args);
+		}
+
 		const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
 		public static object Get(object o, string name)

@@ -146,7 +146,6 @@ namespace VallaRix.FU.FlightPlan
 					button.Style = System.Windows.Forms.ToolBarButtonStyle.ToggleButton;
 				this.toolBar1.Buttons.Add(button);
 			}
-			this.toolBar1.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
 			this.toolBar1.ButtonSize = new System.Drawing.Size(39, 38);
 			this.toolBar1.Dock = System.Windows.Forms.DockStyle.Top;
 			this.toolBar1.DropDownArrows = true;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,25 +20,31 @@ namespace FlightPlan.Tests
 		public FixDBTests()
 		{
 			Messages.Clear();
-			OleDbConnection c = frmDBFix.OpenFixDB();
+			var c = frmDBFix.OpenFixDB();
 			frmDBFix.ExecuteFix(c, "DELETE FROM Fix");
 			c.Close();
 		}
 
+		static Type OleDb(string name)
+		{
+			return typeof(frmDBFix).Assembly.GetType("System.Data.OleDb." + name);
+		}
+
 		internal static DataRowCollection Fixes()
 		{
-			OleDbConnection c = frmDBFix.OpenFixDB();
-			OleDbDataAdapter a = new OleDbDataAdapter();
-			a.SelectCommand = new OleDbCommand("SELECT * FROM Fix ORDER BY ID", c);
+			var c = frmDBFix.OpenFixDB();
+			// The program's OleDb stand-in, whose names clash with System.Data's here.
+			object a = Activator.CreateInstance(OleDb("OleDbDataAdapter"));
+			Set(a, "SelectCommand", Activator.CreateInstance(OleDb("OleDbCommand"), "SELECT * FROM Fix ORDER BY ID", c));
 			DataSet ds = new DataSet();
-			a.Fill(ds, "Fix");
+			Call(a, "Fill", ds, "Fix");
 			c.Close();
 			return ds.Tables["Fix"].Rows;
 		}
 
 		static void AddFix(string id, string description)
 		{
-			OleDbConnection c = frmDBFix.OpenFixDB();
+			var c = frmDBFix.OpenFixDB();
 			frmDBFix.SaveFix(c, -1, new PlanItem(id, 45, 30, 0, false, 9, 15, 0, false, 328, 0, 0, 0, 0, 0, 5, description));
 			c.Close();
 		}
@@ -175,7 +180,7 @@ namespace FlightPlan.Tests
 
 			Get<TextBox>(db, "textBox1").Text = "rom";
 			Assert.Equal(new[] { "ROMA1" }, ShownIDs(db));
-			Get<RadioButton>(db, "radioButton2").Checked = true;
+			Get<RadioButton>(db, "radioButton2").PerformClick();
 			Assert.Equal(new[] { "AROMA", "ROMA1" }, ShownIDs(db));
 			Assert.Equal("Number of FIX: 2", Get<Label>(db, "label1").Text);
 			db.Close();

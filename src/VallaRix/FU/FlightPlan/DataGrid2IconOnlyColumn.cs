@@ -32,10 +32,15 @@ namespace VallaRix.FU.FlightPlan
 
 		protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, Brush backBrush, Brush foreBrush, bool alignToRight)
 		{
-			int[] icons = m_GetIconIndex(rowNum);
 			int x = bounds.X + (bounds.Width - m_ImageList.ImageSize.Width) / 2;
 
 			g.FillRectangle(backBrush, bounds);
+			// Mono's grid may still paint the rows of the list it showed before its DataSource
+			// changed: a row past the current list has no icon.
+			DataGrid grid = DataGridTableStyle.DataGrid;
+			if (rowNum >= grid.BindingContext[grid.DataSource, grid.DataMember].Count)
+				return;
+			int[] icons = m_GetIconIndex(rowNum);
 			// The next row's icon goes one icon height below this row's.
 			for (int i = 0; i < 2; i++)
 			{

@@ -31,9 +31,13 @@ namespace VallaRix.FU.FlightPlan
 
 		protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, Brush backBrush, Brush foreBrush, bool alignToRight)
 		{
-			int icon = m_GetIconIndex(rowNum);
-
 			g.FillRectangle(backBrush, bounds);
+			// Mono's grid may still paint the rows of the list it showed before its DataSource
+			// changed: a row past the current list has no icon.
+			DataGrid grid = DataGridTableStyle.DataGrid;
+			if (rowNum >= grid.BindingContext[grid.DataSource, grid.DataMember].Count)
+				return;
+			int icon = m_GetIconIndex(rowNum);
 			if (icon > -1)
 				g.DrawImage(m_ImageList.Images[icon], bounds.X + (bounds.Width - m_ImageList.ImageSize.Width) / 2, bounds.Y + (bounds.Height - m_ImageList.ImageSize.Height) / 2, m_ImageList.ImageSize.Width, m_ImageList.ImageSize.Height);
 		}

@@ -175,6 +175,15 @@ namespace FlightPlan.Tests
 		}
 
 		[Fact]
+		public void AboutShowsTheVersion()
+		{
+			frmFlightPlan form = NewForm();
+			string text = null;
+			WithDialogs(() => Click(form, "TBAbout"), f => { text = ((frmAbout)f).textBox1.Text; return DialogResult.OK; });
+			Assert.Contains(new English().Version + " 3.7.0", text);
+		}
+
+		[Fact]
 		public void ExitAndClosingAChangedPlanAskToSave()
 		{
 			foreach (Form other in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))

@@ -1,0 +1,96 @@
+// Proxy of the flight plan upload web service, in the style wsdl.exe writes (URL behavior
+// dynamic): its address is the FlightPlanUploadUrl setting of FlightPlan.exe.config.
+using System.Web.Services;
+using System.Web.Services.Protocols;
+
+[System.CodeDom.Compiler.GeneratedCode("wsdl", "2.0.50727.42")]
+[System.Diagnostics.DebuggerStepThrough()]
+[System.ComponentModel.DesignerCategory("code")]
+[WebServiceBinding(Name="FlightPlanUploadSoap", Namespace="http://tempuri.org/")]
+public partial class FlightPlanUpload : SoapHttpClientProtocol
+{
+	private System.Threading.SendOrPostCallback UploadFlightPlanOperationCompleted;
+
+	public FlightPlanUpload()
+	{
+		this.Url = ServiceSettings.Url("FlightPlanUploadUrl");
+	}
+
+	public event UploadFlightPlanCompletedEventHandler UploadFlightPlanCompleted;
+
+	/// <summary>Publishes a plan: its fields and the content of its .fpl file. Returns the service's status.</summary>
+	[SoapDocumentMethod("http://tempuri.org/UploadFlightPlan", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+	public string UploadFlightPlan(string Title, string Pilot, string Departure, string NDeparture, string Arrival, string NArrival, string Description, string Version, [System.Xml.Serialization.XmlElement(DataType="base64Binary")] byte[] FileContent)
+	{
+		object[] results = this.Invoke("UploadFlightPlan", new object[] {Title, Pilot, Departure, NDeparture, Arrival, NArrival, Description, Version, FileContent});
+		return ((string)(results[0]));
+	}
+
+	public void UploadFlightPlanAsync(string Title, string Pilot, string Departure, string NDeparture, string Arrival, string NArrival, string Description, string Version, byte[] FileContent)
+	{
+		this.UploadFlightPlanAsync(Title, Pilot, Departure, NDeparture, Arrival, NArrival, Description, Version, FileContent, null);
+	}
+
+	public void UploadFlightPlanAsync(string Title, string Pilot, string Departure, string NDeparture, string Arrival, string NArrival, string Description, string Version, byte[] FileContent, object userState)
+	{
+		if ((this.UploadFlightPlanOperationCompleted == null))
+			this.UploadFlightPlanOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUploadFlightPlanOperationCompleted);
+		this.InvokeAsync("UploadFlightPlan", new object[] {Title, Pilot, Departure, NDeparture, Arrival, NArrival, Description, Version, FileContent}, this.UploadFlightPlanOperationCompleted, userState);
+	}
+
+	private void OnUploadFlightPlanOperationCompleted(object arg)
+	{
+		if ((this.UploadFlightPlanCompleted != null))
+		{
+			InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
+			this.UploadFlightPlanCompleted(this, new UploadFlightPlanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+		}
+	}
+
+	public new void CancelAsync(object userState)
+	{
+		base.CancelAsync(userState);
+	}
+}
+
+[System.CodeDom.Compiler.GeneratedCode("wsdl", "2.0.50727.42")]
+[System.Diagnostics.DebuggerStepThrough()]
+[System.ComponentModel.DesignerCategory("code")]
+public partial class UploadFlightPlanCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+{
+	private object[] results;
+
+	internal UploadFlightPlanCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+	{
+		this.results = results;
+	}
+
+	public string Result
+	{
+		get
+		{
+			this.RaiseExceptionIfNecessary();
+			return ((string)(this.results[0]));
+		}
+	}
+}
+
+/// <summary>
+/// The services' addresses from appSettings: the running program's config, else (in a host that
+/// loads FlightPlan.exe as a library, such as a test runner) FlightPlan.exe.config beside it.
+/// </summary>
+internal static class ServiceSettings
+{
+	internal static string Url(string key)
+	{
+		string url = System.Configuration.ConfigurationManager.AppSettings[key];
+		if (url == null)
+		{
+			string exe = new System.Uri(typeof(ServiceSettings).Assembly.CodeBase).LocalPath;
+			System.Configuration.KeyValueConfigurationElement e = System.Configuration.ConfigurationManager.OpenExeConfiguration(exe).AppSettings.Settings[key];
+			if (e != null)
+				url = e.Value;
+		}
+		return url;
+	}
+}

@@ -3,7 +3,7 @@
 // (UploadFlightPlan). It answers their SOAP 1.1 requests on http://127.0.0.1:PORT/ (any path).
 // Elevations come from terrain.grid beside this program, interpolated bilinearly between its
 // samples, for every source number (service) the requests name; an upload is written with its fields as an XML file into the uploads folder.
-// Usage: mono WebServices.exe PORT [UPLOADS_FOLDER]   (the folder defaults to Uploads beside it)
+// Usage: mono WebServicesStandIn.exe PORT [UPLOADS_FOLDER]   (the folder defaults to Uploads beside it)
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -27,7 +27,7 @@ namespace WebServices
 		{
 			if (args.Length < 1)
 			{
-				Console.Error.WriteLine("usage: WebServices.exe PORT [UPLOADS_FOLDER]");
+				Console.Error.WriteLine("usage: WebServicesStandIn.exe PORT [UPLOADS_FOLDER]");
 				return 2;
 			}
 			Grid = TerrainGrid.Load(Path.Combine(Here, "terrain.grid"));

@@ -21,7 +21,7 @@ namespace FlightPlan.Tests
 		public StandInServer()
 		{
 			int port = new Uri(new Elevation().Url).Port;
-			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebServices.exe");
+			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebServicesStandIn.exe");
 			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + Uploads + "\"");
 			psi.UseShellExecute = false;
 			psi.RedirectStandardOutput = true;
@@ -45,6 +45,7 @@ namespace FlightPlan.Tests
 		{
 			this.server = server;
 			Messages.Clear();
+			File.Delete(Path.Combine(Application.StartupPath, "FixDB.mdb"));
 			foreach (string f in Directory.GetFiles(server.Uploads))
 				File.Delete(f);
 		}
@@ -68,86 +69,70 @@ namespace FlightPlan.Tests
 			return DialogResult.None;
 		}
 
-		frmFPUpload UploadDialog(string fpl)
+		static frmFlightPlan Plan()
 		{
-			frmFPUpload frmFU = new frmFPUpload();
-			frmFU.Language = new English();
-			frmFU.Title = "Lakes tour";
-			frmFU.Pilot = "A. Pilot";
-			frmFU.Departure = "Bresso";
-			frmFU.NDeparture = "Italy";
-			frmFU.Arrival = "Lugano";
-			frmFU.NArrival = "Switzerland";
-			frmFU.Description = "Over the lakes";
-			frmFU.Version = "3.7";
-			File.WriteAllText(fpl, "3.7\r\nLT\r\nLakes tour\r\n", System.Text.Encoding.Unicode);
-			frmFU.FileName = fpl;
-			return frmFU;
+			frmFlightPlan form = NewForm();
+			// terrain.grid: 46N 11E is a sample, 1500 m; 45.5N 9.5E lies between 1500, 2200 (46N)
+			// and 80, 40 (45N), so 955 m.
+			Call(form, "AddPlanElement", "AAA", 46, 0, 0, false, 11, 0, 0, false, 3000, 0, 170, 18, "Start", true);
+			Call(form, "AddPlanElement", "BBB", 45, 0, 0, false, 10, 0, 0, false, 2000, 7, 170, 5, "Middle", true);
+			Call(form, "AddPlanElement", "CCC", 45, 30, 0, false, 9, 30, 0, false, 9000, 0, 150, 7, "End", true);
+			Set(form, "FPTitle", "Lakes tour");
+			Set(form, "FPPilot", "A. Pilot");
+			Set(form, "FPDeparture", "Bresso");
+			Set(form, "FPNDeparture", "Italy");
+			Set(form, "FPArrival", "Lugano");
+			Set(form, "FPNArrival", "Switzerland");
+			Set(form, "FPDescription", "Over the lakes");
+			return form;
 		}
+
+		static PlanItem[] Rows(frmFlightPlan form) { return Get<PlanItem[]>(form, "MyPlanRows"); }
 
 		[Fact]
 		public void UploadSendsThePlanWithItsFields()
 		{
-			string fpl = Path.GetTempFileName();
-			frmFPUpload frmFU = UploadDialog(fpl);
-			DialogResult r = DialogResult.None;
-			WithDialogs(() => r = frmFU.ShowDialog(), f => ClickOK(f, () => Control<TextBox>(f, "textBox1").Text = "Lakes and hills"));
-			File.Delete(fpl);
+			frmFlightPlan form = Plan();
+			WithDialogs(() => Click(form, "TBFPUpload"), f => ClickOK(f, () => Control<TextBox>(f, "textBox1").Text = "Lakes and hills"));
 
-			Assert.Equal(DialogResult.OK, r);
-			Assert.Equal("Lakes and hills", frmFU.Title);
-			string[] uploads = Directory.GetFiles(server.Uploads);
-			Assert.Single(uploads);
+			Assert.Equal("Lakes and hills", Get(form, "FPTitle"));
+			string upload = Assert.Single(Directory.GetFiles(server.Uploads));
 			XmlDocument doc = new XmlDocument();
-			doc.Load(uploads[0]);
+			doc.Load(upload);
 			Assert.Equal("Lakes and hills", doc.SelectSingleNode("/Upload/Title").InnerText);
 			Assert.Equal("Switzerland", doc.SelectSingleNode("/Upload/NArrival").InnerText);
-			Assert.StartsWith("3.7\r\nLT\r\nLakes tour", doc.SelectSingleNode("/Upload/Fpl").InnerText.Replace("\n", "\r\n").Replace("\r\r", "\r"));
-			Assert.Single(Messages);
-			Assert.StartsWith("File Upload Status: ", Messages[0]);
-			Assert.Contains(Path.GetFileName(uploads[0]), Messages[0]);
+			Assert.Equal("3.7", doc.SelectSingleNode("/Upload/Version").InnerText);
+			// The plan as the caller wrote it before the dialog opened.
+			string[] fpl = doc.SelectSingleNode("/Upload/Fpl").InnerText.Replace("\r", "").Split('\n');
+			Assert.Equal("Lakes tour", fpl[2]);
+			Assert.Contains("CCC", fpl);
+			Assert.StartsWith("File Upload Status: ", Assert.Single(Messages));
+			Assert.Contains(Path.GetFileName(upload), Messages[0]);
 		}
 
 		[Fact]
 		public void UploadRefusesAnEmptyFieldAndSendsNothing()
 		{
-			string fpl = Path.GetTempFileName();
-			frmFPUpload frmFU = UploadDialog(fpl);
-			DialogResult r = DialogResult.None;
-			WithDialogs(() => r = frmFU.ShowDialog(), f => ClickOK(f, () => Control<TextBox>(f, "textBox5").Text = " "));
-			File.Delete(fpl);
+			frmFlightPlan form = Plan();
+			WithDialogs(() => Click(form, "TBFPUpload"), f => ClickOK(f, () =>
+			{
+				Control<TextBox>(f, "textBox1").Text = "Lakes and hills";
+				Control<TextBox>(f, "textBox5").Text = " ";
+			}));
 
-			Assert.Equal(DialogResult.Cancel, r);
 			Assert.Equal(new[] { "One or more fields are empty." }, Messages);
 			Assert.Empty(Directory.GetFiles(server.Uploads));
-		}
-
-		static AltitudeGraphItem Item(string id, double lat, double lon, int altitude, int terrain, bool selected)
-		{
-			return new AltitudeGraphItem(id, "", altitude, terrain, lat, lon, 0, 0, selected);
-		}
-
-		frmGetTerrainAlt TerrainDialog(AltitudeGraphItem[] items)
-		{
-			frmGetTerrainAlt frmGTA = new frmGetTerrainAlt();
-			frmGTA.Language = new English();
-			frmGTA.AltService = 1;
-			frmGTA.AltitudeItems = items;
-			return frmGTA;
+			Assert.Equal("Lakes tour", Get(form, "FPTitle"));
 		}
 
 		[Fact]
-		public void TerrainAltitudeOfTheSelectedItemsAndTheirFlightAltitude()
+		public void TerrainAltitudeOfTheSelectedRowsAndTheirFlightAltitude()
 		{
-			// terrain.grid: 46N 11E is a sample, 1500 m; 45.5N 9.5E lies between 1500, 2200 (46N)
-			// and 80, 40 (45N), so 955 m.
-			AltitudeGraphItem[] items = {
-				Item("A", 46, 11, 3000, 0, true),
-				Item("B", 45, 10, 2000, 7, false),
-				Item("C", 45.5, 9.5, 9000, 0, true) };
-			frmGetTerrainAlt frmGTA = TerrainDialog(items);
-			DialogResult r = DialogResult.None;
-			WithDialogs(() => r = frmGTA.ShowDialog(), f => ClickOK(f, () =>
+			frmFlightPlan form = Plan();
+			DataGrid grid = Get<DataGrid>(form, "dataGrid1");
+			grid.Select(0);
+			grid.Select(2);
+			WithDialogs(() => Click(form, "TBTerrainAlt"), f => ClickOK(f, () =>
 			{
 				Control<CheckBox>(f, "checkBox1").Checked = true;
 				Control<CheckBox>(f, "checkBox2").Checked = true;
@@ -156,21 +141,30 @@ namespace FlightPlan.Tests
 				Control<TextBox>(f, "textBox2").Text = "500";
 			}));
 
-			Assert.Equal(DialogResult.OK, r);
 			Assert.Empty(Messages);
-			Assert.Equal(4921, items[0].TerrainAltitude);   // 1500 m
-			Assert.Equal(3133, items[2].TerrainAltitude);   // 955 m
-			Assert.Equal(6000, items[0].Altitude);          // 4921 + 1000, up to a multiple of 500
-			Assert.Equal(9000, items[2].Altitude);          // already above 3133 + 1000: not lowered
-			Assert.Equal(7, items[1].TerrainAltitude);
-			Assert.Equal(2000, items[1].Altitude);
+			PlanItem[] rows = Rows(form);
+			Assert.Equal(4921, rows[0].TerrainAltitude);   // 1500 m
+			Assert.Equal(3133, rows[2].TerrainAltitude);   // 955 m
+			Assert.Equal(6000, rows[0].Altitude);          // 4921 + 1000, up to a multiple of 500
+			Assert.Equal(9000, rows[2].Altitude);          // already above 3133 + 1000: not lowered
+			Assert.Equal(7, rows[1].TerrainAltitude);
+			Assert.Equal(2000, rows[1].Altitude);
+			Assert.True(Get<bool>(form, "NeedSave"));
+			Assert.Equal("500", Call(form, "getStoreService", "FeetStepPath"));
+		}
+
+		static AltitudeGraphItem Item(string id, double lat, double lon, int altitude, int terrain, bool selected)
+		{
+			return new AltitudeGraphItem(id, "", altitude, terrain, lat, lon, 0, 0, selected);
 		}
 
 		[Fact]
 		public void AFailedElevationCallShowsTheErrorAndChangesNothing()
 		{
 			AltitudeGraphItem[] items = { Item("A", 46, 11, 3000, 5, true), Item("Z", 60, 11, 3000, 5, true) };
-			frmGetTerrainAlt frmGTA = TerrainDialog(items);
+			frmGetTerrainAlt frmGTA = new frmGetTerrainAlt();
+			frmGTA.Language = new English();
+			frmGTA.AltitudeItems = items;
 			frmGTA.ReadTerrain = true;
 			frmGTA.UpdateTerrain = true;
 			DialogResult r = DialogResult.None;

@@ -113,16 +113,21 @@ namespace FlightPlan.Tests
 				{
 					if (!f.Visible || !f.Modal || seen.Contains(f)) continue;
 					seen.Add(f);
-					DialogResult r;
-					if (f.GetType().FullName.Contains("MessageBox"))
+					Form dialog = f;
+					// Posted, so that a message box the answer opens is answered by a later tick.
+					dialog.BeginInvoke((Action)delegate
 					{
-						Messages.Add(MessageText(f));
-						r = messageBoxResult;
-					}
-					else
-						r = answer != null ? answer(f) : DialogResult.Cancel;
-					if (r != DialogResult.None)
-						f.DialogResult = r;
+						DialogResult r;
+						if (dialog.GetType().FullName.Contains("MessageBox"))
+						{
+							Messages.Add(MessageText(dialog));
+							r = messageBoxResult;
+						}
+						else
+							r = answer != null ? answer(dialog) : DialogResult.Cancel;
+						if (r != DialogResult.None)
+							dialog.DialogResult = r;
+					});
 				}
 			};
 			timer.Start();

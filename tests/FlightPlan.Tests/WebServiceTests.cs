@@ -54,19 +54,13 @@ namespace FlightPlan.Tests
 
 		/// <summary>
 		/// Fills the dialog and clicks its OK button as the user does, then cancels it if it stays
-		/// open. This runs after WithDialogs' answer returns: on Mono its timer does not tick again
-		/// while its own handler waits, so a message box opened from there would not be answered.
+		/// open.
 		/// </summary>
 		static DialogResult ClickOK(Form f, Action fill = null)
 		{
-			f.BeginInvoke(new Action(() =>
-			{
-				if (fill != null) fill();
-				Control<Button>(f, "button1").PerformClick();
-				if (f.DialogResult != DialogResult.OK)
-					f.DialogResult = DialogResult.Cancel;
-			}));
-			return DialogResult.None;
+			if (fill != null) fill();
+			Control<Button>(f, "button1").PerformClick();
+			return f.DialogResult == DialogResult.OK ? DialogResult.OK : DialogResult.Cancel;
 		}
 
 		static frmFlightPlan Plan()

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Windows.Forms;
 using VallaRix.FU.FlightPlan;
 using Xunit;
@@ -10,6 +11,28 @@ namespace FlightPlan.Tests
 	/// <summary>frmSpeed, frmKT, frmAltitude, frmDecimal, frmID and frmFlightPlanID, driven as their callers drive them.</summary>
 	public class SmallDialogTests
 	{
+		public SmallDialogTests()
+		{
+			Messages.Clear();
+			Seen = null;
+			File.Delete(Path.Combine(Application.StartupPath, "FixDB.mdb"));
+		}
+
+		/// <summary>A plan of three rows, the first and the last selected.</summary>
+		static frmFlightPlan Plan()
+		{
+			frmFlightPlan form = NewForm();
+			Call(form, "AddPlanElement", "LT-AAA", 45, 0, 0, false, 9, 0, 0, false, 3000, 100, 150, 18, "Start", true);
+			Call(form, "AddPlanElement", "LT-BBB", 45, 27, 0, false, 9, 0, 0, false, 4500, 200, 170, 5, "Middle", true);
+			Call(form, "AddPlanElement", "CCC", 45, 27, 0, false, 9, 30, 30, true, 5000, 300, 150, 7, "End", true);
+			DataGrid grid = Get<DataGrid>(form, "dataGrid1");
+			grid.Select(0);
+			grid.Select(2);
+			return form;
+		}
+
+		static PlanItem[] Rows(frmFlightPlan form) { return Get<PlanItem[]>(form, "MyPlanRows"); }
+
 		static TextBox Box(Form f, string name = "textBox1") { return Get<TextBox>(f, name); }
 
 		/// <summary>Presses OK as the button does: the form's DialogResult, then the Click handler, which may undo it.</summary>
@@ -47,31 +70,24 @@ namespace FlightPlan.Tests
 		[Fact]
 		public void SpeedKnotsConverterTurns108KnotsInto200Kmh()
 		{
-			// As TBSpeed does.
-			frmSpeed frmSp = new frmSpeed();
-			frmSp.Language = new English();
-			frmSp.Speed = 150;
-			DialogResult r = DialogResult.None;
-			WithDialogs(() => r = frmSp.ShowDialog(), Converter("button5_Click", "108"));
-			Assert.Equal(DialogResult.OK, r);
-			Assert.Equal("Convert Knots|81|3", Seen);
-			Assert.Equal(200, frmSp.Speed);
-			frmSp.Dispose();
+			frmFlightPlan form = Plan();
+			WithDialogs(() => Click(form, "TBSpeed"), Converter("button5_Click", "108"));
+			Assert.Equal("Convert Knots|81|3", Seen);   // 150 km/h of the first selected row
+			PlanItem[] rows = Rows(form);
+			Assert.Equal(new[] { 200, 170, 200 }, new[] { rows[0].Speed, rows[1].Speed, rows[2].Speed });
+			Assert.True(Get<bool>(form, "NeedSave"));
+			form.Dispose();
 		}
 
 		[Fact]
 		public void AltitudeMetresConverterTurns1000MetresInto3281Feet()
 		{
-			// As TBAltitude does; 3000 ft are shown as 914 m.
-			frmAltitude frmAlt = new frmAltitude();
-			frmAlt.Language = new English();
-			frmAlt.Altitude = 3000;
-			DialogResult r = DialogResult.None;
-			WithDialogs(() => r = frmAlt.ShowDialog(), Converter("button5_Click", "1000"));
-			Assert.Equal(DialogResult.OK, r);
-			Assert.Equal("Convert Meters|914|4", Seen);
-			Assert.Equal(3281, frmAlt.Altitude);
-			frmAlt.Dispose();
+			frmFlightPlan form = Plan();
+			WithDialogs(() => Click(form, "TBAltitude"), Converter("button5_Click", "1000"));
+			Assert.Equal("Convert Meters|914|4", Seen);  // 3000 ft of the first selected row
+			PlanItem[] rows = Rows(form);
+			Assert.Equal(new[] { 3281, 4500, 3281 }, new[] { rows[0].Altitude, rows[1].Altitude, rows[2].Altitude });
+			form.Dispose();
 		}
 
 		static frmDecimal ShowDecimal(int frmType, double typed, out DialogResult r)
@@ -147,43 +163,40 @@ namespace FlightPlan.Tests
 		[Fact]
 		public void FlightPlanIDReturnsTheNewPrefixAndTheCheckedOption()
 		{
-			// As TBID does: the old prefix of the selected IDs and the plan's ID go in.
-			frmFlightPlanID frmID = new frmFlightPlanID();
-			frmID.Language = new English();
-			frmID.PlanID = "ABC";
-			frmID.FlightPlanID = "OLD";
-			DialogResult r = DialogResult.None;
-			WithDialogs(() => r = frmID.ShowDialog(), f =>
+			frmFlightPlan form = Plan();
+			Set(form, "PlanID", "LT");
+			WithDialogs(() => Click(form, "TBID"), f =>
 			{
 				Seen = Box(f).Text + "|" + Box(f, "textBox2").Text;
 				Box(f, "textBox2").Text = "XYZ";
 				Get<CheckBox>(f, "checkBox1").Checked = true;
 				return Ok(f);
 			});
-			Assert.Equal(DialogResult.OK, r);
-			Assert.Equal("ABC|OLD", Seen);
-			Assert.Equal("ABC", frmID.PlanID);
-			Assert.Equal("XYZ", frmID.FlightPlanID);
-			Assert.True(frmID.EditProperties);
-			frmID.Dispose();
+			Assert.Equal("LT|LT", Seen);
+			PlanItem[] rows = Rows(form);
+			Assert.Equal(new[] { "XYZ-AAA", "LT-BBB", "CCC" }, new[] { rows[0].IDDescription, rows[1].IDDescription, rows[2].IDDescription });
+			Assert.Equal("XYZ", Get(form, "PlanID"));
+			form.Dispose();
 		}
 
 		[Fact]
-		public void IDReturnsTheFreeIDTyped()
+		public void IDAsksForAFreeIDWhenThePickedFixIsInThePlan()
 		{
-			// As FixManage does when the fix's ID is already in the plan.
-			frmID myfrmID = new frmID();
-			myfrmID.Language = new English();
-			myfrmID.ID = "LIMJ";
-			WithDialogs(() => myfrmID.ShowDialog(), f =>
+			frmFlightPlan form = Plan();
+			WithDialogs(() => Click(form, "TBDB"), f =>
 			{
-				Seen = Box(f).Text;
-				Box(f).Text = "LIMJ2";
+				if (f is frmDBFix)
+				{
+					Set(f, "ID", "LT-BBB");
+					return DialogResult.OK;
+				}
+				Seen = f.Text + "|" + Box(f).Text;
+				Box(f).Text = "LT-BBB2";
 				return Ok(f);
 			});
-			Assert.Equal("LIMJ", Seen);
-			Assert.Equal("LIMJ2", myfrmID.ID);
-			myfrmID.Dispose();
+			Assert.Equal("Insert ID|LT-BBB", Seen);
+			Assert.Equal("LT-BBB2", Rows(form)[3].IDDescription);
+			form.Dispose();
 		}
 
 		[Theory]

@@ -107,6 +107,7 @@ namespace FlightPlan.Tests
 			Timer timer = new Timer();
 			timer.Interval = 50;
 			HashSet<Form> seen = new HashSet<Form>();
+			Exception failure = null;
 			timer.Tick += delegate
 			{
 				foreach (Form f in new List<Form>(EnumerateForms()))
@@ -124,7 +125,10 @@ namespace FlightPlan.Tests
 							r = messageBoxResult;
 						}
 						else
-							r = answer != null ? answer(dialog) : DialogResult.Cancel;
+						{
+							try { r = answer != null ? answer(dialog) : DialogResult.Cancel; }
+							catch (Exception e) { failure = failure ?? e; r = DialogResult.Cancel; }
+						}
 						if (r != DialogResult.None)
 							dialog.DialogResult = r;
 					});
@@ -133,6 +137,9 @@ namespace FlightPlan.Tests
 			timer.Start();
 			try { action(); }
 			finally { timer.Stop(); timer.Dispose(); }
+			// A failed assertion inside an answer closes that dialog and fails the test here.
+			if (failure != null)
+				throw failure;
 		}
 
 		static IEnumerable<Form> EnumerateForms()

@@ -107,27 +107,39 @@ namespace FlightPlan.Tests
 			Timer timer = new Timer();
 			timer.Interval = 50;
 			HashSet<Form> seen = new HashSet<Form>();
+			Exception failure = null;
 			timer.Tick += delegate
 			{
 				foreach (Form f in new List<Form>(EnumerateForms()))
 				{
 					if (!f.Visible || !f.Modal || seen.Contains(f)) continue;
 					seen.Add(f);
-					DialogResult r;
-					if (f.GetType().FullName.Contains("MessageBox"))
+					Form dialog = f;
+					// Posted, so that a message box the answer opens is answered by a later tick.
+					dialog.BeginInvoke((Action)delegate
 					{
-						Messages.Add(MessageText(f));
-						r = messageBoxResult;
-					}
-					else
-						r = answer != null ? answer(f) : DialogResult.Cancel;
-					if (r != DialogResult.None)
-						f.DialogResult = r;
+						DialogResult r;
+						if (dialog.GetType().FullName.Contains("MessageBox"))
+						{
+							Messages.Add(MessageText(dialog));
+							r = messageBoxResult;
+						}
+						else
+						{
+							try { r = answer != null ? answer(dialog) : DialogResult.Cancel; }
+							catch (Exception e) { failure = failure ?? e; r = DialogResult.Cancel; }
+						}
+						if (r != DialogResult.None)
+							dialog.DialogResult = r;
+					});
 				}
 			};
 			timer.Start();
 			try { action(); }
 			finally { timer.Stop(); timer.Dispose(); }
+			// A failed assertion inside an answer closes that dialog and fails the test here.
+			if (failure != null)
+				throw failure;
 		}
 
 		static IEnumerable<Form> EnumerateForms()

@@ -71,26 +71,19 @@ namespace FlightPlan.Tests
 		}
 
 		/// <summary>
-		/// Fills the dialog once its modal loop runs and clicks its button (OK by default), then
-		/// cancels it if it stays open. On Mono WithDialogs' timer does not tick again while its
-		/// own handler waits, so the message boxes these clicks open must be opened from here.
+		/// Fills the dialog and clicks its button (OK by default) as the user does; a dialog that
+		/// stays open is cancelled.
 		/// </summary>
-		internal static DialogResult Later(Form f, Action fill, string button = "button1")
+		internal static DialogResult Answer(Form f, Action fill, string button = "button1")
 		{
-			f.BeginInvoke(new Action(() =>
-			{
-				fill();
-				if (button != null)
-					Get<Button>(f, button).PerformClick();
-				if (f.Visible && f.DialogResult == DialogResult.None)
-					f.DialogResult = DialogResult.Cancel;
-			}));
-			return DialogResult.None;
+			fill();
+			Get<Button>(f, button).PerformClick();
+			return f.DialogResult == DialogResult.None ? DialogResult.Cancel : f.DialogResult;
 		}
 
 		static void Import(frmDBFix db, string file, bool overwrite)
 		{
-			WithDialogs(() => ClickTB(db, "TBImport"), f => Later(f, () =>
+			WithDialogs(() => ClickTB(db, "TBImport"), f => Answer(f, () =>
 			{
 				Get<TextBox>(f, "textBox1").Text = file;
 				Get<RadioButton>(f, overwrite ? "radioButton1" : "radioButton2").Checked = true;
@@ -191,7 +184,7 @@ namespace FlightPlan.Tests
 		{
 			AddFix("ZZZ", "other");
 			frmDBFix db = ShowDBFix();
-			WithDialogs(() => ClickTB(db, "TBAdd"), f => Later(f, () =>
+			WithDialogs(() => ClickTB(db, "TBAdd"), f => Answer(f, () =>
 			{
 				Get<TextBox>(f, "textBox1").Text = "NEW1";
 				Get<TextBox>(f, "textBox3").Text = "45";
@@ -203,7 +196,7 @@ namespace FlightPlan.Tests
 			object itemID = rows[0]["ItemID"];
 
 			Get<DataGrid>(db, "dataGrid1").CurrentRowIndex = 0;
-			WithDialogs(() => ClickTB(db, "TBEdit"), f => Later(f, () => Get<TextBox>(f, "textBox2").Text = "edited"));
+			WithDialogs(() => ClickTB(db, "TBEdit"), f => Answer(f, () => Get<TextBox>(f, "textBox2").Text = "edited"));
 			rows = Fixes();
 			Assert.Equal(2, rows.Count);
 			Assert.Equal(new object[] { itemID, "edited", 1200 }, new object[] { rows[0]["ItemID"], rows[0]["Description"], rows[0]["Altitude"] });
@@ -219,9 +212,9 @@ namespace FlightPlan.Tests
 			AddFix("A1", "a");
 			AddFix("A2", "b");
 			frmDBFix db = ShowDBFix();
-			WithDialogs(() => ClickTB(db, "TBClear"), f => Later(f, () => Get<CheckBox>(f, "checkBox2").Checked = true));
+			WithDialogs(() => ClickTB(db, "TBClear"), f => Answer(f, () => Get<CheckBox>(f, "checkBox2").Checked = true));
 			Assert.Equal(2, Fixes().Count);
-			WithDialogs(() => ClickTB(db, "TBClear"), f => Later(f, () =>
+			WithDialogs(() => ClickTB(db, "TBClear"), f => Answer(f, () =>
 			{
 				Get<CheckBox>(f, "checkBox1").Checked = true;
 				Get<CheckBox>(f, "checkBox2").Checked = true;
@@ -237,7 +230,7 @@ namespace FlightPlan.Tests
 			frmFlightPlan form = NewForm();
 			Set(form, "PlanID", "P");
 			// TBAdd's editor: "Add on DB Fix" without an ID, then with one, then again; then Cancel.
-			WithDialogs(() => Click(form, "TBAdd"), f => Later(f, () =>
+			WithDialogs(() => Click(form, "TBAdd"), f => Answer(f, () =>
 			{
 				Get<TextBox>(f, "textBox1").Text = "";
 				Get<Button>(f, "button9").PerformClick();
@@ -256,11 +249,32 @@ namespace FlightPlan.Tests
 				WithDialogs(() => Click(form, "TBDB"), f =>
 				{
 					if (f is frmID) { ((frmID)f).ID = "P-VOR2"; return DialogResult.OK; }
-					return Later(f, () => { });
+					return Answer(f, () => { });
 				});
 			PlanItem[] plan = Get<PlanItem[]>(form, "MyPlanRows");
 			Assert.Equal(new[] { "P-VOR1", "P-VOR2" }, Array.ConvertAll(plan, p => p.IDDescription));
 			Assert.Equal(new object[] { 44, 500, 500 }, new object[] { plan[0].LatDegrees, plan[0].TerrainAltitude, plan[0].Altitude });
+			WithDialogs(() => form.Close(), null, DialogResult.No);
+		}
+	}
+
+	public class FixDBTerrainTests : IClassFixture<StandInServer>
+	{
+		[Fact]
+		public void EditorTerrainButtonAsksThenReadsTheService()
+		{
+			Messages.Clear();
+			frmFlightPlan form = NewForm();
+			// terrain.grid's sample at 46N 11E is 1500 m: 4921 ft.
+			WithDialogs(() => Click(form, "TBAdd"), f => FixDBTests.Answer(f, () =>
+			{
+				Get<TextBox>(f, "textBox1").Text = "T1";
+				Get<TextBox>(f, "textBox3").Text = "46";
+				Get<TextBox>(f, "textBox6").Text = "11";
+				Get<Button>(f, "button7").PerformClick();
+			}), DialogResult.Yes);
+			Assert.Equal(new[] { new English().frmPlanItemGetText }, Messages);
+			Assert.Equal(4921, Get<PlanItem[]>(form, "MyPlanRows")[0].TerrainAltitude);
 			WithDialogs(() => form.Close(), null, DialogResult.No);
 		}
 	}

@@ -17,6 +17,8 @@ namespace VallaRix.FU.FlightPlan
 		{
 			m_ImageList = imageList;
 			m_GetIconIndex = getIconIndex;
+			// The grid's edit box over the current cell shows no number.
+			Format = " ";
 		}
 
 		protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum)

@@ -56,14 +56,16 @@ namespace FlightPlan.Tests
 			File.Delete(Received);
 			HashSet<int> before = MetarProcesses();
 			WithDialogs(() => Click(form, "TBMetarReader"), answer);
-			HashSet<int> started = MetarProcesses();
-			started.ExceptWith(before);
-			if (started.Count == 0)
-				return null;
-			string text = "";
-			for (int i = 0; i < 300 && !text.Contains("Radius"); i++)
+			// A started process shows its command line once it has run mono; it may not have yet.
+			string text = null;
+			HashSet<int> started = new HashSet<int>();
+			for (int i = 0; i < 300 && (text == null || !text.Contains("Radius")); i++)
 			{
 				Thread.Sleep(100);
+				started = MetarProcesses();
+				started.ExceptWith(before);
+				if (started.Count == 0 && i >= 20)
+					break;
 				try { text = File.ReadAllText(Received); } catch (IOException) { }
 			}
 			foreach (int id in started)

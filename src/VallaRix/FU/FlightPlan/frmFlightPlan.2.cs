@@ -144,6 +144,8 @@ namespace VallaRix.FU.FlightPlan
 						ThePrintDocument.DefaultPageSettings.Landscape=false;
 					}
 					ThePrintDocument.DefaultPageSettings.Margins=ThePrintMargins1;
+					// Mono's print preview leaves its own controller on the document.
+					ThePrintDocument.PrintController=new StandardPrintController();
 					ThePrintDocument.Print();
 					break;
 				case "TBFlightLog" :

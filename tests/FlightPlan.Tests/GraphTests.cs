@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
 using VallaRix.FU.FlightPlan;
 using Xunit;
@@ -6,32 +8,52 @@ using static FlightPlan.Tests.TestHelpers;
 
 namespace FlightPlan.Tests
 {
-	/// <summary>frmGraphAltitude: the profile it draws and the altitudes edited in it.</summary>
+	/// <summary>
+	/// frmGraphAltitude as TBAltitudeGraph opens it: the profile it draws and the altitudes edited
+	/// in it. Each test starts from a fresh store.
+	/// </summary>
 	public class GraphTests
 	{
-		/// <summary>Three waypoints as TBAltitudeGraph builds them: distance in km and ETE in minutes from the start.</summary>
-		static AltitudeGraphItem[] Items()
+		public GraphTests()
 		{
-			return new[] {
-				new AltitudeGraphItem("A", "Alpha", 1500, 300, 45, 9, 0, 0, false),
-				new AltitudeGraphItem("B", "Bravo", 3500, 1200, 45.2, 9.2, 27.78, 10, false),
-				new AltitudeGraphItem("C", "Charlie", 2000, 600, 45.4, 9.4, 55.56, 20, false) };
+			Messages.Clear();
+			File.Delete(Path.Combine(Application.StartupPath, "FixDB.mdb"));
 		}
 
-		/// <summary>Shows the dialog as TBAltitudeGraph does and hands the loaded dialog to answer.</summary>
-		static frmGraphAltitude Show(bool kt, bool ete, int step, System.Func<frmGraphAltitude, DialogResult> answer)
+		/// <summary>The main window with a three-row plan.</summary>
+		static frmFlightPlan Plan()
 		{
-			frmGraphAltitude g = new frmGraphAltitude();
-			g.Language = new English();
-			g.UnitsKT = kt;
-			g.ETEState = ete;
-			g.TitleName = "ID1-Test";
-			g.Step = step;
-			g.AltitudeItems = Items();
-			DialogResult r = DialogResult.None;
-			WithDialogs(() => r = g.ShowDialog(), f => answer((frmGraphAltitude)f));
-			Assert.Equal(DialogResult.OK, r);
-			return g;
+			frmFlightPlan form = null;
+			WithDialogs(() => form = NewForm());
+			Call(form, "AddPlanElement", "AAA", 45, 0, 0, false, 9, 0, 0, false, 1500, 300, 170, 18, "Start", true);
+			Call(form, "AddPlanElement", "BBB", 45, 15, 0, false, 9, 20, 0, false, 3500, 1200, 170, 5, "Middle", true);
+			Call(form, "AddPlanElement", "CCC", 45, 30, 0, false, 9, 30, 0, false, 2000, 600, 150, 7, "End", true);
+			Set(form, "NeedSave", false);
+			return form;
+		}
+
+		static PlanItem[] Rows(frmFlightPlan form) { return Get<PlanItem[]>(form, "MyPlanRows"); }
+
+		/// <summary>
+		/// Clicks TBAltitudeGraph and hands the loaded dialog to answer, which says how it closes. A
+		/// failed check in answer cancels the dialog and fails the test.
+		/// </summary>
+		static void Graph(frmFlightPlan form, Func<frmGraphAltitude, DialogResult> answer)
+		{
+			Exception failed = null;
+			WithDialogs(() => Click(form, "TBAltitudeGraph"), f =>
+			{
+				try { return answer((frmGraphAltitude)f); }
+				catch (Exception e) { failed = e; return DialogResult.Cancel; }
+			});
+			if (failed != null)
+				throw failed;
+		}
+
+		static DialogResult ClickOK(frmGraphAltitude g)
+		{
+			Get<Button>(g, "button1").PerformClick();
+			return DialogResult.None;
 		}
 
 		static GraphPane Pane(frmGraphAltitude g) { return Get<ZedGraphControl>(g, "zedGraphControl1").GraphPane; }
@@ -50,73 +72,95 @@ namespace FlightPlan.Tests
 		}
 
 		[Theory]
-		[InlineData(false, false, new double[] { 0, 27.78, 55.56 }, "Distance (Km)")]
-		[InlineData(true, false, new double[] { 0, 15, 30 }, "Distance (NM)")]
-		[InlineData(false, true, new double[] { 0, 10, 20 }, "ETE (min)")]
-		public void ProfileHoldsPathAndTerrainAtTheRows(bool kt, bool ete, double[] xs, string xTitle)
+		[InlineData(false, false, "Distance (Km)")]
+		[InlineData(true, false, "Distance (NM)")]
+		[InlineData(false, true, "ETE (min)")]
+		public void ProfileHoldsPathAndTerrainAtTheRows(bool kt, bool ete, string xTitle)
 		{
-			Show(kt, ete, 100, g =>
+			frmFlightPlan form = Plan();
+			if (kt)
+				Click(form, "TBKT");
+			Call(form, "setStoreService", "ETEState", ete ? "1" : "0");
+			PlanItem[] rows = Rows(form);
+			// A row's x is where its leg starts: the previous row's totals.
+			double[] xs = { 0, rows[0].TotDistance, rows[1].TotDistance };
+			if (ete)
+				xs = new[] { 0, rows[0].TotETE, rows[1].TotETE };
+			else if (kt)
+				xs = new[] { 0, rows[0].TotDistanceNM, rows[1].TotDistanceNM };
+			string tip = null;
+			Graph(form, g =>
 			{
 				GraphPane pane = Pane(g);
 				CurveItem path = pane.CurveList["Path"], terrain = pane.CurveList["Terrain"];
 				Assert.Equal(2, pane.CurveList.Count);
 				Assert.Equal(3, path.Points.Count);
 				Assert.Equal(3, terrain.Points.Count);
-				double[] alts = { 1500, 3500, 2000 }, ground = { 300, 1200, 600 };
 				for (int i = 0; i < 3; i++)
 				{
-					Assert.Equal(xs[i], path.Points[i].X, 2);
-					Assert.Equal(xs[i], terrain.Points[i].X, 2);
-					Assert.Equal(alts[i], path.Points[i].Y);
-					Assert.Equal(ground[i], terrain.Points[i].Y);
+					Assert.Equal(xs[i], path.Points[i].X, 6);
+					Assert.Equal(xs[i], terrain.Points[i].X, 6);
+					Assert.Equal(rows[i].Altitude, path.Points[i].Y);
+					Assert.Equal(rows[i].TerrainAltitude, terrain.Points[i].Y);
 				}
 				Assert.Equal(xTitle, pane.XAxis.Title.Text);
 				Assert.Equal("Altitude (feet)", pane.YAxis.Title.Text);
-				Assert.Equal("ID1-Test", pane.Title.Text);
 				// Only the path can be dragged: ZedGraph edits IPointListEdit curves only.
 				Assert.False(terrain.Points is IPointListEdit);
-				return DialogResult.OK;
+				tip = (string)Call(g, "zedGraphControl1_PointValueEvent", Get(g, "zedGraphControl1"), pane, path, 1);
+				return DialogResult.Cancel;
 			});
+			string at = ete ? xs[1] + " min" : xs[1].ToString("F") + (kt ? " NM" : " Km");
+			Assert.Equal("BBB altitude is 3500 feet at " + at, tip);
 		}
 
 		[Fact]
-		public void EditedAltitudeSnapsToTheStep()
+		public void EditedAltitudeSnapsToTheStepAndGoesIntoThePlan()
 		{
-			string tip = null;
-			frmGraphAltitude g = Show(false, false, 100, f =>
+			frmFlightPlan form = Plan();
+			Call(form, "setStoreService", "Step", "100");
+			AltitudeGraphItem[] items = null;
+			Graph(form, g =>
 			{
-				Drag(f, 1, 3140);
-				GraphPane pane = Pane(f);
-				Assert.Equal(3100, pane.CurveList["Path"].Points[1].Y);
-				tip = (string)Call(f, "zedGraphControl1_PointValueEvent", Get(f, "zedGraphControl1"), pane, pane.CurveList["Path"], 1);
-				return DialogResult.OK;
+				Assert.Equal("100", Get<TextBox>(g, "textBox1").Text);
+				Drag(g, 1, 3140);
+				Assert.Equal(3100, Pane(g).CurveList["Path"].Points[1].Y);
+				// The x axis switched to ETE keeps the edit.
+				Get<RadioButton>(g, "radioButton2").Checked = true;
+				Assert.Equal(Rows(form)[0].TotETE, Pane(g).CurveList["Path"].Points[1].X);
+				Assert.Equal(3100, Pane(g).CurveList["Path"].Points[1].Y);
+				Get<TextBox>(g, "textBox1").Text = "250";
+				items = g.AltitudeItems;
+				return ClickOK(g);
 			});
-			Assert.Equal(new[] { 1500, 3100, 2000 }, System.Array.ConvertAll(g.AltitudeItems, a => a.Altitude));
-			Assert.Equal("B altitude is 3100 feet at 27.78 Km", tip);
-			Assert.Equal(100, g.Step);
+			Assert.Equal(new[] { 1500, 3100, 2000 }, Array.ConvertAll(items, a => a.Altitude));
+			Assert.Equal(new[] { 1500, 3100, 2000 }, Array.ConvertAll(Rows(form), r => r.Altitude));
+			Assert.True(Get<bool>(form, "NeedSave"));
+			Assert.Equal("250", Call(form, "getStoreService", "Step"));
+			Assert.Equal("1", Call(form, "getStoreService", "ETEState"));
+		}
+
+		[Fact]
+		public void CancelLeavesThePlanAndTheStore()
+		{
+			frmFlightPlan form = Plan();
+			Graph(form, g =>
+			{
+				Drag(g, 1, 5000);
+				Get<RadioButton>(g, "radioButton2").Checked = true;
+				return DialogResult.Cancel;
+			});
+			Assert.Equal(3500, Rows(form)[1].Altitude);
+			Assert.False(Get<bool>(form, "NeedSave"));
+			Assert.Equal("0", Call(form, "getStoreService", "ETEState"));
 		}
 
 		[Fact]
 		public void StepZeroKeepsWholeFeet()
 		{
-			frmGraphAltitude g = Show(false, false, 0, f => { Drag(f, 2, 2346.7); return DialogResult.OK; });
-			Assert.Equal(2347, g.AltitudeItems[2].Altitude);
-		}
-
-		[Fact]
-		public void SwitchToEteRedrawsAndKeepsEdits()
-		{
-			frmGraphAltitude g = Show(false, false, 50, f =>
-			{
-				Drag(f, 1, 4020);
-				Get<RadioButton>(f, "radioButton2").Checked = true;
-				CurveItem path = Pane(f).CurveList["Path"];
-				Assert.Equal(10, path.Points[1].X);
-				Assert.Equal(4000, path.Points[1].Y);
-				Assert.Equal("ETE (min)", Pane(f).XAxis.Title.Text);
-				return DialogResult.OK;
-			});
-			Assert.True(g.ETEState);
+			frmFlightPlan form = Plan();
+			Graph(form, g => { Drag(g, 2, 2346.7); return ClickOK(g); });
+			Assert.Equal(2347, Rows(form)[2].Altitude);
 		}
 	}
 }

@@ -334,9 +334,11 @@ namespace VallaRix.FU.FlightPlan{
 
 		private void textBox1_TextChanged(object sender, System.EventArgs e)
 		{
-			// An emptied box is reset to "0" so later int.Parse calls see a number.
+			// An emptied box is reset to "0" so later int.Parse calls see a number; the "0" is
+			// selected, so that what is typed next replaces it.
 			if(textBox1.Text==""){
 				textBox1.Text="0";
+				textBox1.SelectAll();
 			}
 		}
 

@@ -35,19 +35,11 @@ namespace FlightPlan.Tests
 		static PlanItem[] Rows(frmFlightPlan form) { return Get<PlanItem[]>(form, "MyPlanRows"); }
 
 		/// <summary>
-		/// Clicks TBAltitudeGraph and hands the loaded dialog to answer, which says how it closes. A
-		/// failed check in answer cancels the dialog and fails the test.
+		/// Clicks TBAltitudeGraph and hands the loaded dialog to answer, which says how it closes.
 		/// </summary>
 		static void Graph(frmFlightPlan form, Func<frmGraphAltitude, DialogResult> answer)
 		{
-			Exception failed = null;
-			WithDialogs(() => Click(form, "TBAltitudeGraph"), f =>
-			{
-				try { return answer((frmGraphAltitude)f); }
-				catch (Exception e) { failed = e; return DialogResult.Cancel; }
-			});
-			if (failed != null)
-				throw failed;
+			WithDialogs(() => Click(form, "TBAltitudeGraph"), f => answer((frmGraphAltitude)f));
 		}
 
 		static DialogResult ClickOK(frmGraphAltitude g)

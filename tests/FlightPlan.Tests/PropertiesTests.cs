@@ -17,13 +17,6 @@ namespace FlightPlan.Tests
 	{
 		static readonly DateTime Solstice = new DateTime(2007, 6, 21);
 
-		static PropertiesTests()
-		{
-			// StoreTests' static constructor points Application.StartupPath at the build's
-			// folder, where FixDB.mdb is made; without it a run of these tests alone finds no store.
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(StoreTests).TypeHandle);
-		}
-
 		static PlanItem Row(string id, int lat, int lon)
 		{
 			return new PlanItem(id, lat, 0, 0, false, lon, 0, 0, false, 0, 0, 170, 0, 0, 0, 18, id);
@@ -78,7 +71,6 @@ namespace FlightPlan.Tests
 			try
 			{
 				Set(form, "AutomaticMagneticDeclination", true);
-				bool automaticAfter = true;
 				WithDialogs(() => Click(form, "TBProperties"), f =>
 				{
 					if (f is frmMagneticDeclination)
@@ -91,17 +83,11 @@ namespace FlightPlan.Tests
 					}
 					Get<RadioButton>(f, "radioSelected").Checked = true;
 					Get<DateTimePicker>(f, "dateTimePicker1").Value = Solstice;
-					// The nested dialog is opened from frmHourFuel's own loop, so that it is
-					// answered too; OK follows once it has closed.
-					f.BeginInvoke((Action)(() =>
-					{
-						Get<Button>(f, "button3").PerformClick();
-						automaticAfter = Get<CheckBox>(f, "checkBoxAutomatic").Checked;
-						Get<Button>(f, "button1").PerformClick();
-					}));
-					return DialogResult.None;
+					Get<Button>(f, "button3").PerformClick();
+					Assert.False(Get<CheckBox>(f, "checkBoxAutomatic").Checked);
+					Get<Button>(f, "button1").PerformClick();
+					return DialogResult.OK;
 				});
-				Assert.False(automaticAfter);
 				double expected = new MagneticDeclination().geoMagGetDecRet(45, 9, 0, 6, 21, 2007);
 				Assert.False(Get<bool>(form, "AutomaticMagneticDeclination"));
 				Assert.Equal(expected, Get<double>(form, "MagneticDeclination"), 6);
@@ -136,22 +122,37 @@ namespace FlightPlan.Tests
 		}
 
 		[Fact]
-		public void WestLongitudeAndTheDayLineAreHandled()
+		public void WestLongitudeFromDecimalAndMetresFromTheConverters()
 		{
 			// New York, 40°43'N 74°00'W: sunrise 09:25 and sunset 00:31 UTC (of the next UTC day).
-			frmMagneticDeclination f = new frmMagneticDeclination();
-			f.Language = new English();
-			f.FrmType = 2;
-			f.LatDegrees = 40; f.LatMinutes = 43;
-			f.LonDegrees = 74; f.WestHemisphere = true;
-			f.DataCalcolo = Solstice;
-			f.Show();
-			Application.DoEvents();
-			Assert.InRange(Hours(Get<Label>(f, "labelSunrise").Text), 9 + 25 / 60.0 - 0.05, 9 + 25 / 60.0 + 0.05);
-			Assert.InRange(Hours(Get<Label>(f, "labelSunset").Text), 31 / 60.0 - 0.05, 31 / 60.0 + 0.05);
-			Assert.True(f.Declination < 0);
-			Assert.EndsWith(" W", Get<Label>(f, "labelDeclination").Text);
-			f.Dispose();
+			frmMagneticDeclination decl = new frmMagneticDeclination();
+			decl.Language = new English();
+			decl.FrmType = 2;
+			decl.DataCalcolo = Solstice;
+			DialogResult r = DialogResult.None;
+			WithDialogs(() => r = decl.ShowDialog(), f =>
+			{
+				if (f is frmDecimal || f is frmKT)
+				{
+					Get<TextBox>(f, "textBox1").Text = f is frmKT ? "305" : "-74";
+					Get<Button>(f, "button1").PerformClick();
+					return f.DialogResult;
+				}
+				Get<TextBox>(f, "textBox1").Text = "40";
+				Get<TextBox>(f, "textBox2").Text = "43";
+				Get<Button>(f, "button4").PerformClick();
+				Get<Button>(f, "button5").PerformClick();
+				Assert.Equal("1001", Get<TextBox>(f, "textBox7").Text);
+				Assert.InRange(Hours(Get<Label>(f, "labelSunrise").Text), 9 + 25 / 60.0 - 0.05, 9 + 25 / 60.0 + 0.05);
+				Assert.InRange(Hours(Get<Label>(f, "labelSunset").Text), 31 / 60.0 - 0.05, 31 / 60.0 + 0.05);
+				Assert.EndsWith(" W", Get<Label>(f, "labelDeclination").Text);
+				return DialogResult.OK;
+			});
+			Assert.Equal(DialogResult.OK, r);
+			Assert.True(decl.WestHemisphere);
+			Assert.Equal(new[] { 74, 0, 0 }, new[] { decl.LonDegrees, decl.LonMinutes, decl.LonSeconds });
+			Assert.Equal(new MagneticDeclination().geoMagGetDecRet(40 + 43 / 60.0, -74, 305, 6, 21, 2007), decl.Declination, 9);
+			decl.Dispose();
 		}
 
 		[Fact]

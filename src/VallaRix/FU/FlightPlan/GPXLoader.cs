@@ -322,7 +322,7 @@ namespace VallaRix.FU.FlightPlan{
 				ElMinutes=ElMinutes+1;
 				if (ElMinutes==60){
 					ElMinutes=0;
-					ElDegrees=ElDegrees+1;}}
+					ElDegrees=Math.Abs(ElDegrees)+1;}}
 			ElDegrees = Math.Abs(ElDegrees);
 
 		}

@@ -204,7 +204,10 @@ namespace VallaRix.FU.FlightPlan
 					// Only the column bindings change here. The values themselves are not
 					// converted.
 					this.dataGrid1.TableStyles[0].GridColumnStyles[6].MappingName=Col6MappingName;
+					// Mono's DataGrid does not bind a column again when its MappingName changes; .NET does.
+					this.dataGrid1.TableStyles[0].GridColumnStyles[6].PropertyDescriptor=TypeDescriptor.GetProperties(typeof(PlanItem))[Col6MappingName];
 					this.dataGrid1.TableStyles[0].GridColumnStyles[8].MappingName=Col8MappingName;
+					this.dataGrid1.TableStyles[0].GridColumnStyles[8].PropertyDescriptor=TypeDescriptor.GetProperties(typeof(PlanItem))[Col8MappingName];
 					dataGrid1.Refresh();
 					break;
 				case "TBHHMM" :
@@ -221,6 +224,8 @@ namespace VallaRix.FU.FlightPlan
 						setStoreService("ETEHHMM","no");
 					}
 					this.dataGrid1.TableStyles[0].GridColumnStyles[9].MappingName=Col9MappingName;
+					// Mono's DataGrid does not bind the column again when its MappingName changes; .NET does.
+					this.dataGrid1.TableStyles[0].GridColumnStyles[9].PropertyDescriptor=TypeDescriptor.GetProperties(typeof(PlanItem))[Col9MappingName];
 					// The caption of column 9 is redrawn to match the new time format.
 					DrawCol9Language();
 					dataGrid1.Refresh();
@@ -375,6 +380,8 @@ namespace VallaRix.FU.FlightPlan
 						// The grid is rebound so it shows the current contents of MyPlanRows after
 						// the deletion.
 						dataGrid1.DataSource=MyPlanRows;
+						// Mono's DataGrid puts the current row back to 0 on that assignment; .NET keeps it.
+						dataGrid1.CurrentRowIndex=OldRow;
 						dataGrid1.Refresh();
 					}
 					break;
@@ -930,6 +937,8 @@ namespace VallaRix.FU.FlightPlan
 								Col6MappingName="SpeedsIAS";
 						}
 						this.dataGrid1.TableStyles[0].GridColumnStyles[6].MappingName=Col6MappingName;
+						// Mono's DataGrid does not bind the column again when its MappingName changes; .NET does.
+						this.dataGrid1.TableStyles[0].GridColumnStyles[6].PropertyDescriptor=TypeDescriptor.GetProperties(typeof(PlanItem))[Col6MappingName];
 						dataGrid1.Refresh();
 						CalcPlan();
 					}

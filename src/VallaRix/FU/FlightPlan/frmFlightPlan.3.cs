@@ -633,7 +633,8 @@ namespace VallaRix.FU.FlightPlan
 			ChosenFile=ChooseSaveFileDialog.FileName;
 			SaveIndex=ChooseSaveFileDialog.FilterIndex;
 			bool Success=SaveFlightPlanFile();
-			if(!Success) { ChosenFile=OldFile; }
+			// A failed or declined save keeps the dialog open, so it does not end with OK.
+			if(!Success) { ChosenFile=OldFile; e.Cancel=true; }
 		}
 
 

@@ -457,7 +457,7 @@ namespace VallaRix.FU.FlightPlan {
 			ElSeconds = (int)Math.Round((DummyDouble - ElMinutes) * 60, 0);
 			// Rounding can give 60 seconds, so the carry moves into minutes and then degrees. For
 			// example, 59.9995 minutes becomes 0 minutes and one more degree.
-			if (ElSeconds == 60) { ElSeconds = 0;   ElMinutes = ElMinutes+1;   if (ElMinutes == 60) { ElMinutes = 0;  ElDegrees = ElDegrees+1 ; } }
+			if (ElSeconds == 60) { ElSeconds = 0;   ElMinutes = ElMinutes+1;   if (ElMinutes == 60) { ElMinutes = 0;  ElDegrees = Math.Abs(ElDegrees)+1 ; } }
 			ElDegrees = Math.Abs(ElDegrees);
 		}
 

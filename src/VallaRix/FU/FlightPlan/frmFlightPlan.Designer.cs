@@ -37,8 +37,8 @@ namespace VallaRix.FU.FlightPlan
 
 		// Proprieta' del piano di volo
 		private string FPTitle = "";
-		private string FPRules = "";
-		private string FPType = "";
+		private string FPRules = "V";
+		private string FPType = "G";
 		private string PlanID = "";
 		private string FPPilot = "";
 		private string FPDeparture = "";
@@ -48,8 +48,8 @@ namespace VallaRix.FU.FlightPlan
 		private string FPDescription = "";
 		private double HourFuel;
 		private double MagneticDeclination;
-		private bool AutomaticMagneticDeclination;
-		private bool AutomaticFlightDate;
+		private bool AutomaticMagneticDeclination = true;
+		private bool AutomaticFlightDate = true;
 		private DateTime FlightDate = DateTime.Today;
 		private VallaRix.FU.FlightPlan.MagneticDeclination MagDec = new VallaRix.FU.FlightPlan.MagneticDeclination();
 

@@ -724,8 +724,10 @@ namespace VallaRix.FU.FlightPlan
             }
 
             // Reassigning DataSource rebinds the grid to the new array, because adding or deleting
-            // rows replaces MyPlanRows with a new instance.
-            dataGrid1.DataSource = MyPlanRows;
+            // rows replaces MyPlanRows with a new instance. Mono's DataGrid puts the current row
+            // back to 0 even for the same array (.NET keeps it), so the same array is not assigned.
+            if (dataGrid1.DataSource != MyPlanRows)
+                dataGrid1.DataSource = MyPlanRows;
             this.dataGrid1.Refresh();
         }
         /// <summary>

@@ -528,7 +528,8 @@ namespace VallaRix.FU.FlightPlan{
 			NDeparture=textBoxNDeparture.Text;
 			Arrival=textBoxArrival.Text;
 			NArrival=textBoxNArrival.Text;
-			Description=textBoxDescription.Text;
+			// Mono's multi-line TextBox joins its lines with "\n"; the plan keeps "\r\n", as on .NET.
+			Description=string.Join("\r\n",textBoxDescription.Lines);
 			HourFuel=double.Parse(textBoxFuel.Text);
 			Declination=(double)numericDeclination.Value;
 			AutomaticDeclination=checkBoxAutomatic.Checked;

@@ -163,6 +163,21 @@ namespace FlightPlan.Tests
 		}
 
 		[Fact]
+		public void AMissingImportFileIsReportedAndTheDialogStaysOpen()
+		{
+			frmDBFix db = ShowDBFix();
+			foreach (string file in new[] { "/tmp/no-such-file.wpt", "/tmp/no-such-file.gpx" })
+			{
+				Messages.Clear();
+				WithDialogs(() => ClickTB(db, "TBImport"), f => { Get<TextBox>(f, "textBox1").Text = file; return OKStaysOpen(f); });
+				Assert.True(OpenAfterOK);
+				Assert.Equal(new[] { En.MsgNF1 + " " + file + " " + En.MsgNF2 + "." }, Messages);
+			}
+			Assert.Equal(0, Fixes().Count);
+			db.Close();
+		}
+
+		[Fact]
 		public void StartWithAndContainFilterTheIDs()
 		{
 			AddFix("ROMA1", "a");

@@ -35,11 +35,10 @@ namespace FlightPlan.Tests
 
 		static TextBox Box(Form f, string name = "textBox1") { return Get<TextBox>(f, name); }
 
-		/// <summary>Presses OK as the button does: the form's DialogResult, then the Click handler, which may undo it.</summary>
+		/// <summary>Presses OK as the user does and returns the form's DialogResult.</summary>
 		static DialogResult Ok(Form f)
 		{
-			f.DialogResult = DialogResult.OK;
-			Call(f, "button1_Click", null, EventArgs.Empty);
+			Get<Button>(f, "button1").PerformClick();
 			return f.DialogResult;
 		}
 

@@ -142,6 +142,21 @@ namespace FlightPlan.Tests
 				throw failure;
 		}
 
+		/// <summary>Whether the dialog that OKStaysOpen clicked was still open once the click was over.</summary>
+		public static bool OpenAfterOK;
+
+		/// <summary>An answer: clicks the dialog's OK button as the user does, then notes OpenAfterOK and cancels it.</summary>
+		public static DialogResult OKStaysOpen(Form f)
+		{
+			bool closed = false;
+			// Mono raises FormClosed as soon as OK is handed to the form, though it hides it later.
+			f.FormClosed += delegate { closed = true; };
+			Get<Button>(f, "button1").PerformClick();
+			OpenAfterOK = false;
+			f.BeginInvoke((Action)delegate { OpenAfterOK = f.Visible && !closed; f.DialogResult = DialogResult.Cancel; });
+			return DialogResult.None;
+		}
+
 		static IEnumerable<Form> EnumerateForms()
 		{
 			foreach (Form f in Application.OpenForms)

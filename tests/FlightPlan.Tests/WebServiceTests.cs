@@ -108,12 +108,14 @@ namespace FlightPlan.Tests
 		public void UploadRefusesAnEmptyFieldAndSendsNothing()
 		{
 			frmFlightPlan form = Plan();
-			WithDialogs(() => Click(form, "TBFPUpload"), f => ClickOK(f, () =>
+			WithDialogs(() => Click(form, "TBFPUpload"), f =>
 			{
 				Control<TextBox>(f, "textBox1").Text = "Lakes and hills";
 				Control<TextBox>(f, "textBox5").Text = " ";
-			}));
+				return OKStaysOpen(f);
+			});
 
+			Assert.True(OpenAfterOK);
 			Assert.Equal(new[] { "One or more fields are empty." }, Messages);
 			Assert.Empty(Directory.GetFiles(server.Uploads));
 			Assert.Equal("Lakes tour", Get(form, "FPTitle"));
@@ -162,8 +164,9 @@ namespace FlightPlan.Tests
 			frmGTA.ReadTerrain = true;
 			frmGTA.UpdateTerrain = true;
 			DialogResult r = DialogResult.None;
-			WithDialogs(() => r = frmGTA.ShowDialog(), f => ClickOK(f));
+			WithDialogs(() => r = frmGTA.ShowDialog(), OKStaysOpen);
 
+			Assert.True(OpenAfterOK);
 			Assert.Equal(DialogResult.Cancel, r);
 			Assert.Single(Messages);
 			Assert.Contains("no terrain data at 60, 11", Messages[0]);

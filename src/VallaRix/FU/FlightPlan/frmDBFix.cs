@@ -164,7 +164,6 @@ namespace VallaRix.FU.FlightPlan{
 			// button1
 			// 
 			button1.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-			button1.DialogResult = System.Windows.Forms.DialogResult.OK;
 			button1.Location = new System.Drawing.Point(8, 408);
 			button1.Name = "button1";
 			button1.Size = new System.Drawing.Size(128, 32);
@@ -439,7 +438,6 @@ namespace VallaRix.FU.FlightPlan{
 			// Without a fix to pick, the form stays open.
 			if (MyFix.Length == 0)
 			{
-				this.DialogResult = DialogResult.None;
 				return;
 			}
 			PlanItem fix = MyFix[dataGrid1.CurrentRowIndex];
@@ -455,6 +453,7 @@ namespace VallaRix.FU.FlightPlan{
 			WestHemisphere = fix.WestHemisphere;
 			Altitude = fix.Altitude;
 			IconElement = fix.Icon;
+			this.DialogResult = DialogResult.OK;
 		}
 
 		private void button2_Click(object sender, System.EventArgs e)

@@ -79,7 +79,6 @@ namespace VallaRix.FU.FlightPlan{
 			// 
 			// button1
 			// 
-			button1.DialogResult = System.Windows.Forms.DialogResult.OK;
 			button1.Location = new System.Drawing.Point(8, 56);
 			button1.Name = "button1";
 			button1.Size = new System.Drawing.Size(128, 32);
@@ -137,7 +136,6 @@ namespace VallaRix.FU.FlightPlan{
 			int TotSeconds;
 			// A text that is no number ("-" alone, two separators) keeps the dialog open.
 			if(!double.TryParse(textBox1.Text,NumberStyles.Float,NumberFormatInfo.CurrentInfo,out Value)){
-				this.DialogResult=DialogResult.None;
 				return;
 			}
 			SouthWestHemisphere=Value<0;
@@ -146,6 +144,7 @@ namespace VallaRix.FU.FlightPlan{
 			Degrees=TotSeconds/3600;
 			Minutes=(TotSeconds%3600)/60;
 			Seconds=TotSeconds%60;
+			this.DialogResult=DialogResult.OK;
 		}
 
 		private void button2_Click(object sender, System.EventArgs e)

@@ -200,7 +200,6 @@ namespace VallaRix.FU.FlightPlan{
 			// 
 			// button1
 			// 
-			button1.DialogResult = System.Windows.Forms.DialogResult.OK;
 			button1.Location = new System.Drawing.Point(8, 352);
 			button1.Name = "button1";
 			button1.Size = new System.Drawing.Size(128, 32);
@@ -290,19 +289,16 @@ namespace VallaRix.FU.FlightPlan{
 
 		private void button1_Click(object sender, System.EventArgs e)
 		{
-			// Every refusal below sets DialogResult back to None, so the form stays open and
-			// nothing is read back by the caller.
+			// Only success sets DialogResult (not the button: on Mono it would close the form on a refusal).
 			if(textBox1.Text.Trim()=="" || textBox2.Text.Trim()=="" || textBox3.Text.Trim()=="" || textBox4.Text.Trim()=="" ||
 				textBox5.Text.Trim()=="" || textBox6.Text.Trim()=="" || textBox7.Text.Trim()=="")
 			{
 				MessageBox.Show(Language.frmFPUploadErrEmptyMessage, "Flight plan - " + Language.frmFPUploadErrEmptyTitle);
-				DialogResult=DialogResult.None;
 				return;
 			}
 			if(new FileInfo(FileName).Length>MaxFileSize)
 			{
 				MessageBox.Show(Language.frmFPUploadErrSizeMessage, "Flight plan - " + Language.frmFPUploadErrSizeTitle);
-				DialogResult=DialogResult.None;
 				return;
 			}
 			Title=textBox1.Text;
@@ -323,11 +319,11 @@ namespace VallaRix.FU.FlightPlan{
 			{
 				Cursor=Cursors.Default;
 				MessageBox.Show(ex.Message, "Flight plan - " + Language.frmFPUploadErrUpTitle);
-				DialogResult=DialogResult.None;
 				return;
 			}
 			Cursor=Cursors.Default;
 			MessageBox.Show(Language.frmFPUploadErrStatusMessage + ": " + Status, "Flight plan - " + Language.frmFPUploadErrStatusTitle);
+			DialogResult=DialogResult.OK;
 		}
 
 		private void button2_Click(object sender, System.EventArgs e)

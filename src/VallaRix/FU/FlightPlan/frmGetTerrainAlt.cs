@@ -114,7 +114,6 @@ namespace VallaRix.FU.FlightPlan{
 			// 
 			// button1
 			// 
-			button1.DialogResult = System.Windows.Forms.DialogResult.OK;
 			button1.Location = new System.Drawing.Point(8, 164);
 			button1.Name = "button1";
 			button1.Size = new System.Drawing.Size(128, 32);
@@ -220,7 +219,6 @@ namespace VallaRix.FU.FlightPlan{
 					// A failed call changes nothing and keeps the form open.
 					Cursor=Cursors.Default;
 					MessageBox.Show(ex.Message, "Flight plan - " + Language.frmGetTerrainAltCaption);
-					DialogResult=DialogResult.None;
 					return;
 				}
 				Cursor=Cursors.Default;
@@ -243,6 +241,7 @@ namespace VallaRix.FU.FlightPlan{
 							AltitudeItems[i].Altitude=Altitude;
 					}
 			}
+			DialogResult=DialogResult.OK;
 		}
 
 		private void button2_Click(object sender, System.EventArgs e)

@@ -118,7 +118,6 @@ namespace VallaRix.FU.FlightPlan{
 			// 
 			// button1
 			// 
-			button1.DialogResult = System.Windows.Forms.DialogResult.OK;
 			button1.Location = new System.Drawing.Point(8, 136);
 			button1.Name = "button1";
 			button1.Size = new System.Drawing.Size(128, 32);
@@ -187,9 +186,12 @@ namespace VallaRix.FU.FlightPlan{
 			OleDbConnection myConnection;
 			int found;
 
-			// Without a file, or with a file in another coordinate system, the form stays open.
+			// Without a file, a missing file or a file in another coordinate system, the form stays open.
 			if (textBox1.Text==""){
-				this.DialogResult=DialogResult.None;
+				return;
+			}
+			if (!File.Exists(textBox1.Text)){
+				MessageBox.Show(this,Language.MsgNF1+" "+textBox1.Text+" "+Language.MsgNF2+".","Flight Plan");
 				return;
 			}
 			IconElement=comboBox1.SelectedIndex;
@@ -199,7 +201,6 @@ namespace VallaRix.FU.FlightPlan{
 				fixes=LoadPCX5Waypoints(textBox1.Text,IconElement);
 			if (fixes==null){
 				MessageBox.Show(this,Language.frmImportWPTMsg,Language.frmImportWPTMsgT);
-				this.DialogResult=DialogResult.None;
 				return;
 			}
 			Cursor.Current=Cursors.WaitCursor;
@@ -213,6 +214,7 @@ namespace VallaRix.FU.FlightPlan{
 			}
 			myConnection.Close();
 			Cursor.Current=Cursors.Default;
+			this.DialogResult=DialogResult.OK;
 		}
 
 		/// <summary>

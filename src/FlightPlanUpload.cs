@@ -9,14 +9,10 @@ using System.Web.Services.Protocols;
 [WebServiceBinding(Name="FlightPlanUploadSoap", Namespace="http://tempuri.org/")]
 public partial class FlightPlanUpload : SoapHttpClientProtocol
 {
-	private System.Threading.SendOrPostCallback UploadFlightPlanOperationCompleted;
-
 	public FlightPlanUpload()
 	{
 		this.Url = ServiceSettings.Url("FlightPlanUploadUrl");
 	}
-
-	public event UploadFlightPlanCompletedEventHandler UploadFlightPlanCompleted;
 
 	/// <summary>Publishes a plan: its fields and the content of its .fpl file. Returns the service's status.</summary>
 	[SoapDocumentMethod("http://tempuri.org/UploadFlightPlan", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
@@ -24,32 +20,6 @@ public partial class FlightPlanUpload : SoapHttpClientProtocol
 	{
 		object[] results = this.Invoke("UploadFlightPlan", new object[] {Title, Pilot, Departure, NDeparture, Arrival, NArrival, Description, Version, FileContent});
 		return ((string)(results[0]));
-	}
-
-	public void UploadFlightPlanAsync(string Title, string Pilot, string Departure, string NDeparture, string Arrival, string NArrival, string Description, string Version, byte[] FileContent)
-	{
-		this.UploadFlightPlanAsync(Title, Pilot, Departure, NDeparture, Arrival, NArrival, Description, Version, FileContent, null);
-	}
-
-	public void UploadFlightPlanAsync(string Title, string Pilot, string Departure, string NDeparture, string Arrival, string NArrival, string Description, string Version, byte[] FileContent, object userState)
-	{
-		if ((this.UploadFlightPlanOperationCompleted == null))
-			this.UploadFlightPlanOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUploadFlightPlanOperationCompleted);
-		this.InvokeAsync("UploadFlightPlan", new object[] {Title, Pilot, Departure, NDeparture, Arrival, NArrival, Description, Version, FileContent}, this.UploadFlightPlanOperationCompleted, userState);
-	}
-
-	private void OnUploadFlightPlanOperationCompleted(object arg)
-	{
-		if ((this.UploadFlightPlanCompleted != null))
-		{
-			InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-			this.UploadFlightPlanCompleted(this, new UploadFlightPlanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-		}
-	}
-
-	public new void CancelAsync(object userState)
-	{
-		base.CancelAsync(userState);
 	}
 }
 

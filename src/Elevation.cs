@@ -11,7 +11,7 @@ public partial class Elevation : SoapHttpClientProtocol
 {
 	public Elevation()
 	{
-		this.Url = ServiceSettings.Url("ElevationUrl");
+		this.Url = System.Configuration.ConfigurationManager.AppSettings["ElevationUrl"];
 	}
 
 	/// <summary>The terrain elevation in metres at the point, from the source numbered service.</summary>

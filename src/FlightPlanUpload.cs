@@ -11,7 +11,7 @@ public partial class FlightPlanUpload : SoapHttpClientProtocol
 {
 	public FlightPlanUpload()
 	{
-		this.Url = ServiceSettings.Url("FlightPlanUploadUrl");
+		this.Url = System.Configuration.ConfigurationManager.AppSettings["FlightPlanUploadUrl"];
 	}
 
 	/// <summary>Publishes a plan: its fields and the content of its .fpl file. Returns the service's status.</summary>
@@ -42,25 +42,5 @@ public partial class UploadFlightPlanCompletedEventArgs : System.ComponentModel.
 			this.RaiseExceptionIfNecessary();
 			return ((string)(this.results[0]));
 		}
-	}
-}
-
-/// <summary>
-/// The services' addresses from appSettings: the running program's config, else (in a host that
-/// loads FlightPlan.exe as a library, such as a test runner) FlightPlan.exe.config beside it.
-/// </summary>
-internal static class ServiceSettings
-{
-	internal static string Url(string key)
-	{
-		string url = System.Configuration.ConfigurationManager.AppSettings[key];
-		if (url == null)
-		{
-			string exe = new System.Uri(typeof(ServiceSettings).Assembly.CodeBase).LocalPath;
-			System.Configuration.KeyValueConfigurationElement e = System.Configuration.ConfigurationManager.OpenExeConfiguration(exe).AppSettings.Settings[key];
-			if (e != null)
-				url = e.Value;
-		}
-		return url;
 	}
 }

@@ -11,7 +11,7 @@ namespace FlightPlan.Tests
 {
 	/// <summary>
 	/// The web services' stand-in server (stubs/WebServices, built beside the tests), started on the
-	/// port of FlightPlan.exe.config's address with an empty uploads folder, stopped afterwards.
+	/// port of the address in the tests' App.config with an empty uploads folder, stopped afterwards.
 	/// </summary>
 	public sealed class StandInServer : IDisposable
 	{

@@ -11,7 +11,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-	public class OleDbConnection : IDisposable
+	public class OleDbConnection
 	{
 		internal readonly SqliteConnection Sqlite;
 		readonly string path;
@@ -41,8 +41,6 @@ namespace System.Data.OleDb
 		}
 
 		public void Close() { Sqlite.Close(); }
-
-		public void Dispose() { Sqlite.Dispose(); }
 	}
 
 	public class OleDbCommand : IDisposable
@@ -59,7 +57,6 @@ namespace System.Data.OleDb
 
 		public int CommandTimeout
 		{
-			get { return Sqlite.CommandTimeout; }
 			set { Sqlite.CommandTimeout = value; }
 		}
 
@@ -90,12 +87,10 @@ namespace System.Data.OleDb
 	public class OleDbDataAdapter
 	{
 		internal readonly SqliteDataAdapter Sqlite = new SqliteDataAdapter();
-		OleDbCommand selectCommand;
 
 		public OleDbCommand SelectCommand
 		{
-			get { return selectCommand; }
-			set { selectCommand = value; Sqlite.SelectCommand = value.Sqlite; }
+			set { Sqlite.SelectCommand = value.Sqlite; }
 		}
 
 		public int Fill(DataSet dataSet, string srcTable) { return Sqlite.Fill(dataSet, srcTable); }

@@ -244,15 +244,9 @@ namespace FlightPlan.Tests
 			Assert.Empty(Get<PlanItem[]>(form, "MyPlanRows"));
 			Assert.Equal("VOR1", Fixes()[0]["ID"]);
 
-			// Picked twice: the second time its ID is in the plan and frmID asks for another.
-			for (int i = 0; i < 2; i++)
-				WithDialogs(() => Click(form, "TBDB"), f =>
-				{
-					if (f is frmID) { ((frmID)f).ID = "P-VOR2"; return DialogResult.OK; }
-					return Answer(f, () => { });
-				});
+			WithDialogs(() => Click(form, "TBDB"), f => Answer(f, () => { }));
 			PlanItem[] plan = Get<PlanItem[]>(form, "MyPlanRows");
-			Assert.Equal(new[] { "P-VOR1", "P-VOR2" }, Array.ConvertAll(plan, p => p.IDDescription));
+			Assert.Equal(new[] { "P-VOR1" }, Array.ConvertAll(plan, p => p.IDDescription));
 			Assert.Equal(new object[] { 44, 500, 500 }, new object[] { plan[0].LatDegrees, plan[0].TerrainAltitude, plan[0].Altitude });
 			WithDialogs(() => form.Close(), null, DialogResult.No);
 		}

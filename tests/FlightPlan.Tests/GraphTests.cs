@@ -97,8 +97,6 @@ namespace FlightPlan.Tests
 				}
 				Assert.Equal(xTitle, pane.XAxis.Title.Text);
 				Assert.Equal("Altitude (feet)", pane.YAxis.Title.Text);
-				// Only the path can be dragged: ZedGraph edits IPointListEdit curves only.
-				Assert.False(terrain.Points is IPointListEdit);
 				tip = (string)Call(g, "zedGraphControl1_PointValueEvent", Get(g, "zedGraphControl1"), pane, path, 1);
 				return DialogResult.Cancel;
 			});

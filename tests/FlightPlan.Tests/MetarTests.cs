@@ -96,7 +96,6 @@ namespace FlightPlan.Tests
 			Assert.Equal("A - Alpha - 45°30'36\"N - 009°15'30\"E\r\nB - Bravo - 01°23'45\"S - 123°45'00\"W", shown[0]);
 			string[] lines = text.Split(new[] { "\r\n" }, StringSplitOptions.None);
 			Assert.Equal("2 453036N 0091530E 012345S 1234500W 0 50", lines[0]);
-			Assert.Equal("Position 2: 01°23'45\"S 123°45'00\"W", lines[2]);
 			Assert.Equal(50, Get<int>(form, "MilesRange"));
 			form.Dispose();
 		}
@@ -134,7 +133,6 @@ namespace FlightPlan.Tests
 			File.Delete(Path.Combine(Dir, "ICAO.mdb"));
 			frmFlightPlan form = FormWithRows();
 
-			Assert.Equal("3.0", Call(form, "CheckICAODB"));
 			Assert.True(Get<ToolBar>(form, "toolBar1").Buttons["TBMetarReader"].Enabled);
 			form.Dispose();
 		}

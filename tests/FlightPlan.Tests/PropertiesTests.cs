@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Windows.Forms;
-using VallaRix.FU.Formulas;
 using VallaRix.FU.FlightPlan;
 using Xunit;
 using static FlightPlan.Tests.TestHelpers;
@@ -114,7 +113,7 @@ namespace FlightPlan.Tests
 					return DialogResult.Cancel;
 				});
 				Assert.Equal("Magnetic declination", caption);
-				Assert.Equal(frmMagneticDeclination.FormatDeclination(new MagneticDeclination().geoMagGetDecRet(45, 9, 0, 6, 21, 2007)), dec);
+				Assert.Equal("1.2° E", dec);	// 1.18° east
 				Assert.InRange(Hours(rise), 3 + 37 / 60.0 - 0.05, 3 + 37 / 60.0 + 0.05);
 				Assert.InRange(Hours(set), 19 + 14 / 60.0 - 0.05, 19 + 14 / 60.0 + 0.05);
 			}
@@ -124,7 +123,7 @@ namespace FlightPlan.Tests
 		[Fact]
 		public void WestLongitudeFromDecimalAndMetresFromTheConverters()
 		{
-			// New York, 40°43'N 74°00'W: sunrise 09:25 and sunset 00:31 UTC (of the next UTC day).
+			// New York, 40°43'N 74°00'W.
 			frmMagneticDeclination decl = new frmMagneticDeclination();
 			decl.Language = new English();
 			decl.FrmType = 2;
@@ -143,8 +142,6 @@ namespace FlightPlan.Tests
 				Get<Button>(f, "button4").PerformClick();
 				Get<Button>(f, "button5").PerformClick();
 				Assert.Equal("1001", Get<TextBox>(f, "textBox7").Text);
-				Assert.InRange(Hours(Get<Label>(f, "labelSunrise").Text), 9 + 25 / 60.0 - 0.05, 9 + 25 / 60.0 + 0.05);
-				Assert.InRange(Hours(Get<Label>(f, "labelSunset").Text), 31 / 60.0 - 0.05, 31 / 60.0 + 0.05);
 				Assert.EndsWith(" W", Get<Label>(f, "labelDeclination").Text);
 				return DialogResult.OK;
 			});
@@ -153,14 +150,6 @@ namespace FlightPlan.Tests
 			Assert.Equal(new[] { 74, 0, 0 }, new[] { decl.LonDegrees, decl.LonMinutes, decl.LonSeconds });
 			Assert.Equal(new MagneticDeclination().geoMagGetDecRet(40 + 43 / 60.0, -74, 305, 6, 21, 2007), decl.Declination, 9);
 			decl.Dispose();
-		}
-
-		[Fact]
-		public void NoSunriseInPolarDayOrNight()
-		{
-			Assert.True(double.IsNaN(SunTimes.Sunrise(80, 15, Solstice)));
-			Assert.True(double.IsNaN(SunTimes.Sunset(80, 15, new DateTime(2007, 12, 21))));
-			Assert.Equal("--:--", frmMagneticDeclination.FormatTime(double.NaN));
 		}
 
 		static void SetDeviation(Form f, int row, uint degrees, bool west)

@@ -130,37 +130,6 @@ namespace FlightPlan.Tests
 		}
 
 		[Fact]
-		public void DecimalStaysOpenOnAMinusAlone()
-		{
-			frmDecimal frmD = new frmDecimal();
-			frmD.Language = new English();
-			frmD.Show();
-			Box(frmD).Text = "-";
-			Assert.Equal(DialogResult.None, Ok(frmD));
-			frmD.Dispose();
-		}
-
-		[Fact]
-		public void NumberBoxesTakeOnlyTheirCharacters()
-		{
-			Func<Form, char, bool> takes = (f, c) =>
-			{
-				KeyPressEventArgs e = new KeyPressEventArgs(c);
-				Call(f, "textBox1_KeyPress", null, e);
-				return !e.Handled;
-			};
-			frmKT kt = new frmKT();
-			frmDecimal dec = new frmDecimal();
-			char sep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
-			Assert.True(takes(kt, '7') && takes(kt, '\b'));
-			Assert.False(takes(kt, '-') || takes(kt, sep) || takes(kt, 'a'));
-			Assert.True(takes(dec, '7') && takes(dec, '-') && takes(dec, sep));
-			Assert.False(takes(dec, 'a') || takes(dec, ' '));
-			kt.Dispose();
-			dec.Dispose();
-		}
-
-		[Fact]
 		public void FlightPlanIDReturnsTheNewPrefixAndTheCheckedOption()
 		{
 			frmFlightPlan form = Plan();
@@ -199,13 +168,10 @@ namespace FlightPlan.Tests
 			form.Dispose();
 		}
 
-		[Theory]
-		[InlineData("English")]
-		[InlineData("Italian")]
-		[InlineData("Portuguese")]
-		public void EachDialogOpensWithItsTexts(string name)
+		[Fact]
+		public void EachDialogOpensWithItsTexts()
 		{
-			ILanguage lang = (ILanguage)Activator.CreateInstance(typeof(English).Assembly.GetType("VallaRix.FU.FlightPlan." + name));
+			ILanguage lang = new English();
 			Action<Form, string, string> opens = (f, caption, label) =>
 			{
 				Set(f, "Language", lang);

@@ -488,7 +488,7 @@ namespace VallaRix.FU.FlightPlan{
 		/// <summary>
 		/// A declination as degrees to one decimal with E or W, e.g. -1.23 gives "1.2° W".
 		/// </summary>
-		internal static string FormatDeclination(double dec)
+		private static string FormatDeclination(double dec)
 		{
 			return Math.Abs(dec).ToString("0.0")+"° "+(dec<0 ? "W" : "E");
 		}
@@ -497,7 +497,7 @@ namespace VallaRix.FU.FlightPlan{
 		/// Hours UTC as hh:mm UTC, rounded to the minute; "--:--" when the sun does not rise or set
 		/// that day (NaN).
 		/// </summary>
-		internal static string FormatTime(double hours)
+		private static string FormatTime(double hours)
 		{
 			if(double.IsNaN(hours))
 				return "--:--";

@@ -105,6 +105,43 @@ namespace FlightPlan.Tests
 			File.Delete(file);
 		}
 
+		[Fact]
+		public void WholeDegreeSouthWestPointsComeBackUnchanged()
+		{
+			frmFlightPlan form = NewForm();
+			Call(form, "AddPlanElement", "SBRJ", 23, 0, 0, true, 44, 0, 0, true, 1000, 0, 170, 18, "Rio", true);
+			Call(form, "AddPlanElement", "SBSP", 22, 0, 0, true, 43, 0, 0, true, 1000, 0, 170, 18, "North", true);
+			string mps = TempFile(".mps"), gpx = TempFile(".gpx");
+			Call(form, "WriteMps", mps);
+			// Another program's .gpx holds the point a little off the whole degree.
+			File.WriteAllText(gpx, "<gpx xmlns=\"http://www.topografix.com/GPX/1/1\"><rte><rtept lat=\"-22.99999\" lon=\"-43.99999\"/></rte></gpx>");
+			frmFlightPlan read = NewForm();
+			foreach (string file in new[] { mps, gpx })
+			{
+				Call(read, file == mps ? "ReadMps" : "ReadGpx", file);
+				Assert.Equal(Rows(form)[0].LatitudeString, Rows(read)[0].LatitudeString);
+				Assert.Equal(Rows(form)[0].LongitudeString, Rows(read)[0].LongitudeString);
+				File.Delete(file);
+			}
+		}
+
+		[Fact]
+		public void ADeclinedOverwriteKeepsTheSaveDialogOpenAndThePlanUnsaved()
+		{
+			frmFlightPlan form = PlanWithRows();
+			string file = TempFile(".fpl");
+			File.WriteAllText(file, "old");
+			SaveFileDialog save = Get<SaveFileDialog>(form, "ChooseSaveFileDialog");
+			save.FileName = file;
+			save.FilterIndex = 1;
+			System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+			WithDialogs(() => Call(form, "OnSaveFileDialogOK", save, e), null, DialogResult.No);
+			Assert.True(e.Cancel);
+			Assert.Equal("old", File.ReadAllText(file));
+			Assert.Equal("", Get(form, "ChosenFile"));
+			File.Delete(file);
+		}
+
 		static string SaveAs(frmFlightPlan form, int filterIndex, string ext)
 		{
 			string file = TempFile(".txt");

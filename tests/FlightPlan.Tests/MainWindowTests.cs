@@ -103,45 +103,46 @@ namespace FlightPlan.Tests
 		}
 
 		[Fact]
-		public void RowCommandsRecomputeHeadingsAndTotals()
+		public void RowCommandsMoveTheCurrentRowAndRecomputeTheTotals()
 		{
 			frmFlightPlan form = FileFormatTests.PlanWithRows();
-			double total = Rows(form)[2].TotDistance;
-			Grid(form).CurrentRowIndex = 1;
+			Grid(form).CurrentRowIndex = 2;
 			Click(form, "TBUp");
-			Assert.Equal(new[] { "BBB", "AAA", "CCC" }, Array.ConvertAll(Rows(form), r => r.IDDescription));
-			Assert.Equal(180, Rows(form)[0].Heading);
+			Click(form, "TBUp");
+			Assert.Equal(new[] { "CCC", "AAA", "BBB" }, Array.ConvertAll(Rows(form), r => r.IDDescription));
 			Assert.Equal(0, Grid(form).CurrentRowIndex);
+			Assert.Equal(0, Rows(form)[1].Heading);
 			Click(form, "TBDown");
-			Assert.Equal("AAA", Rows(form)[0].IDDescription);
-			Assert.Equal(total, Rows(form)[2].TotDistance, 6);
 			Click(form, "TBReverse");
-			Assert.Equal(new[] { "CCC", "BBB", "AAA" }, Array.ConvertAll(Rows(form), r => r.IDDescription));
-			Assert.Equal(180, Rows(form)[1].Heading);
-			Assert.Equal(total, Rows(form)[2].TotDistance, 6);
-			Grid(form).CurrentRowIndex = 0;
+			Assert.Equal(new[] { "BBB", "CCC", "AAA" }, Array.ConvertAll(Rows(form), r => r.IDDescription));
+			Assert.Equal(1, Grid(form).CurrentRowIndex);
 			WithDialogs(() => Click(form, "TBDelete"), null, DialogResult.Yes);
+			Assert.Equal(new English().DelEl1 + ": CCC ?", Assert.Single(Messages));
 			Assert.Equal(new[] { "BBB", "AAA" }, Array.ConvertAll(Rows(form), r => r.IDDescription));
+			Assert.Equal(180, Rows(form)[0].Heading);
 			Assert.Equal(Rows(form)[0].Distance, Rows(form)[1].TotDistance, 6);
 			Assert.True(Get<bool>(form, "NeedSave"));
 		}
 
 		[Fact]
-		public void UnitTogglesRebindTheColumnsAndAreKept()
+		public void TogglesChangeTheFiguresAtOnceAndAreKept()
 		{
 			frmFlightPlan form = FileFormatTests.PlanWithRows();
-			// An east declination of 10° turns the 000 true leg into a 350 magnetic one.
-			Set(form, "AutomaticMagneticDeclination", false);
-			Set(form, "MagneticDeclination", 10.0);
+			// A new window computes the declination, as a new plan does: the 000 true leg turns
+			// west of north by the declination at its start.
 			Click(form, "TBMagnetic");
-			Assert.Equal(350, Rows(form)[0].Heading);
+			DateTime today = DateTime.Today;
+			double declination = new MagneticDeclination().geoMagGetDecRet(45, 9, (int)Call(form, "ft2m", 3000), today.Month, today.Day, today.Year);
+			Assert.Equal((int)Math.Round(360 - declination), Rows(form)[0].Heading);
+			DataGrid grid = Grid(form);
+			Assert.StartsWith("GS=170", grid[0, 6].ToString());
 			Click(form, "TBKT");
 			Click(form, "TBHHMM");
-			GridColumnStylesCollection columns = Grid(form).TableStyles[0].GridColumnStyles;
-			Assert.Equal("SpeedsGSKT", columns[6].MappingName);
-			Assert.Equal("CompleteDistanceNM", columns[8].MappingName);
-			Assert.Equal("CompleteETEHHMM", columns[9].MappingName);
-			Assert.Equal(new English().GridColETEHM, columns[9].HeaderText);
+			// 170 km/h is 92 kt, 50.04 km are 27.02 NM, 18 minutes are 0:18.
+			Assert.StartsWith("GS=92", grid[0, 6].ToString());
+			Assert.StartsWith("27.02", grid[0, 8].ToString());
+			Assert.StartsWith("0:18", grid[0, 9].ToString());
+			Assert.Equal(new English().GridColETEHM, grid.TableStyles[0].GridColumnStyles[9].HeaderText);
 
 			frmFlightPlan again = NewForm();
 			Assert.True(Button(again, "TBMagnetic").Pushed);

@@ -46,6 +46,8 @@ namespace FlightPlan.Tests
 					Assert.Equal("Flight plan properties", f.Text);
 					Get<TextBox>(f, "textBoxTitle").Text = "Milano - Torino";
 					Get<TextBox>(f, "textBoxFuel").Text = "25";
+					// Two typed lines, joined as Mono's box joins them.
+					Get<TextBox>(f, "textBoxDescription").Text = "First line\nSecond line";
 					Get<RadioButton>(f, "radioSelected").Checked = true;
 					Get<DateTimePicker>(f, "dateTimePicker1").Value = Solstice;
 					Get<Button>(f, "button1").PerformClick();
@@ -59,6 +61,10 @@ namespace FlightPlan.Tests
 				Assert.Contains("25", lines);
 				Assert.Contains("20070621", lines);
 				Assert.DoesNotContain("AutomaticFlightDate", lines);
+				frmFlightPlan read = NewForm();
+				Call(read, "ReadFpl", fpl);
+				Assert.Equal("First line\r\nSecond line", Get(read, "FPDescription"));
+				read.Dispose();
 			}
 			finally { File.Delete(fpl); form.Dispose(); }
 		}
@@ -69,7 +75,6 @@ namespace FlightPlan.Tests
 			frmFlightPlan form = FormWithRows(Row("A", 45, 9), Row("B", 45, 10));
 			try
 			{
-				Set(form, "AutomaticMagneticDeclination", true);
 				WithDialogs(() => Click(form, "TBProperties"), f =>
 				{
 					if (f is frmMagneticDeclination)

@@ -307,7 +307,8 @@ namespace VallaRix.FU.FlightPlan{
 			NDeparture=textBox4.Text;
 			Arrival=textBox5.Text;
 			NArrival=textBox6.Text;
-			Description=textBox7.Text;
+			// Mono's multi-line TextBox joins its lines with "\n"; the plan keeps "\r\n", as on .NET.
+			Description=string.Join("\r\n",textBox7.Lines);
 			string Status;
 			Cursor=Cursors.WaitCursor;
 			try

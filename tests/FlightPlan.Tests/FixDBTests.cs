@@ -208,16 +208,17 @@ namespace FlightPlan.Tests
 			}));
 			DataRowCollection rows = Fixes();
 			Assert.Equal(new object[] { "NEW1", 45, 1, 1200, 18 }, new object[] { rows[0]["ID"], rows[0]["LatDegrees"], rows[0]["SouthHemisphere"], rows[0]["Altitude"], rows[0]["Icon"] });
-			object itemID = rows[0]["ItemID"];
+			object itemID = rows[1]["ItemID"];
 
-			Get<DataGrid>(db, "dataGrid1").CurrentRowIndex = 0;
+			Get<DataGrid>(db, "dataGrid1").CurrentRowIndex = 1;
 			WithDialogs(() => ClickTB(db, "TBEdit"), f => Answer(f, () => Get<TextBox>(f, "textBox2").Text = "edited"));
 			rows = Fixes();
 			Assert.Equal(2, rows.Count);
-			Assert.Equal(new object[] { itemID, "edited", 1200 }, new object[] { rows[0]["ItemID"], rows[0]["Description"], rows[0]["Altitude"] });
-
+			Assert.Equal(new object[] { itemID, "ZZZ", "edited" }, new object[] { rows[1]["ItemID"], rows[1]["ID"], rows[1]["Description"] });
+			// The list read anew keeps the current row, so Delete asks about the edited fix.
 			WithDialogs(() => ClickTB(db, "TBDelete"), null, DialogResult.Yes);
-			Assert.Equal(new[] { "ZZZ" }, ShownIDs(db));
+			Assert.Equal(En.DelEl1 + ": ZZZ ?", Assert.Single(Messages));
+			Assert.Equal(new[] { "NEW1" }, ShownIDs(db));
 			db.Close();
 		}
 

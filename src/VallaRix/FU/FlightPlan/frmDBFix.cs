@@ -381,6 +381,9 @@ namespace VallaRix.FU.FlightPlan{
 					break;
 			}
 			LoadFix();
+			// The new list puts the grid back on its first row: the current row stays where it was.
+			if (row > 0 && MyFix.Length > 0)
+				dataGrid1.CurrentRowIndex = Math.Min(row, MyFix.Length - 1);
 		}
 
 		/// <summary>

@@ -199,7 +199,7 @@ namespace ZedGraph
 			// here must not reuse any base key name.
 			base.GetObjectData( info, context );
 
-			info.AddValue( "schema3", 11 );
+			info.AddValue( "schema3", schema3 );
 			info.AddValue( "size", this._size );
 			info.AddValue( "isArrowHead", this._isArrowHead );
 		}

@@ -146,17 +146,20 @@ namespace ZedGraph
 					Region saveRegion = null;
 					if ( obj.IsClippedToChartRect && pane is GraphPane )
 					{
-						// The current clip is copied before it is narrowed to the chart rectangle,
-						// then restored after drawing so the following objects are not clipped
-						// too.
-						saveRegion = g.Clip.Clone();
+						// The current clip is copied (g.Clip hands out a copy) before it is
+						// narrowed to the chart rectangle, then restored after drawing so the
+						// following objects are not clipped too.
+						saveRegion = g.Clip;
 						g.SetClip( ((GraphPane)pane).Chart._rect );
 					}
 
 					obj.Draw( g, pane, scaleFactor );
 
 					if ( obj.IsClippedToChartRect && pane is GraphPane )
+					{
 						g.Clip = saveRegion;		// restore clip
+						saveRegion.Dispose();
+					}
 				}
 			}
 

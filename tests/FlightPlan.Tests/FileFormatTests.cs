@@ -142,6 +142,48 @@ namespace FlightPlan.Tests
 			File.Delete(file);
 		}
 
+		static void Open(frmFlightPlan form, string file, int filterIndex)
+		{
+			OpenFileDialog open = Get<OpenFileDialog>(form, "ChooseOpenFileDialog");
+			open.FileName = file;
+			open.FilterIndex = filterIndex;
+			Call(form, "OnOpenFileDialogOK", open, new System.ComponentModel.CancelEventArgs());
+		}
+
+		[Fact]
+		public void ARouteFileThatEndsWithItsWaypointsOpensWithTheirAltitudes()
+		{
+			frmFlightPlan form = PlanWithRows(2);
+			string rte = TempFile(".rte");
+			Call(form, "WriteRte", rte);
+			// Another program's route file ends with the route's waypoint lines.
+			string[] lines = File.ReadAllLines(rte);
+			Array.Resize(ref lines, Array.FindLastIndex(lines, l => l.StartsWith("W")) + 1);
+			File.WriteAllLines(rte, lines);
+			frmFlightPlan read = NewForm();
+			Messages.Clear();
+			WithDialogs(() => Open(read, rte, 5));
+			Assert.Empty(Messages);
+			Assert.Equal(new[] { 3000, 4500 }, Array.ConvertAll(Rows(read), r => r.Altitude));
+			File.Delete(rte);
+			File.Delete(Path.ChangeExtension(rte, ".wpt"));
+		}
+
+		[Fact]
+		public void APlanOfAnUnsupportedVersionIsRefusedAndNotSavedOver()
+		{
+			frmFlightPlan form = PlanWithRows();
+			string file = TempFile(".fpl");
+			File.WriteAllText(file, "0.9\r\n");
+			Messages.Clear();
+			// "No" drops the changed plan; the refused file's name is not kept for TBSave.
+			WithDialogs(() => Open(form, file, 1), null, DialogResult.No);
+			Assert.Contains(new English().LoadVerErr, Messages);
+			WithDialogs(() => Click(form, "TBSave"));
+			Assert.Equal("0.9\r\n", File.ReadAllText(file));
+			File.Delete(file);
+		}
+
 		static string SaveAs(frmFlightPlan form, int filterIndex, string ext)
 		{
 			string file = TempFile(".txt");

@@ -167,24 +167,26 @@ namespace FlightPlan.Tests
 		[Fact]
 		public void DeviationSetInSettingsIsStoredAndTurns090Into093()
 		{
-			// Equator rows: the course is exactly 090.
-			frmFlightPlan form = FormWithRows(Row("A", 0, 9), Row("B", 0, 10));
+			// Due south to the equator (back course exactly 360), then along it (course exactly 090).
+			frmFlightPlan form = FormWithRows(Row("N", 1, 9), Row("A", 0, 9), Row("B", 0, 10));
 			bool pushed = Get<ToolBar>(form, "toolBar1").Buttons["TBMagnetic"].Pushed;
 			try
 			{
 				Set(form, "AutomaticMagneticDeclination", false);
 				Set(form, "MagneticDeclination", 0.0);
 				if (!pushed) Click(form, "TBMagnetic");
-				Assert.Equal(90, Get<PlanItem[]>(form, "MyPlanRows")[0].Heading);
+				Assert.Equal(90, Get<PlanItem[]>(form, "MyPlanRows")[1].Heading);
 				WithDialogs(() => Click(form, "TBSettings"), f =>
 				{
 					Assert.Equal("Settings", f.Text);
 					Get<CheckBox>(f, "checkBox1").Checked = true;
 					SetDeviation(f, 6, 3, true);
+					SetDeviation(f, 0, 3, true);
 					Get<Button>(f, "button1").PerformClick();
 					return DialogResult.OK;
 				});
-				Assert.Equal(93, Get<PlanItem[]>(form, "MyPlanRows")[0].Heading);
+				Assert.Equal(93, Get<PlanItem[]>(form, "MyPlanRows")[1].Heading);
+				Assert.Equal(3, Get<PlanItem[]>(form, "MyPlanRows")[0].BackHeading);
 				Assert.Equal("yes", Call(form, "getStoreService", "DefaultMagneticDeviation"));
 				Set(form, "DefaultDeviation", new ArrayList());
 				Call(form, "getStoreMagneticDeviation");
@@ -197,7 +199,8 @@ namespace FlightPlan.Tests
 			{
 				// The store is shared by the tests: its deviation and switches go back.
 				ArrayList dev = Get<ArrayList>(form, "DefaultDeviation");
-				if (dev.Count == 24) { ((DeviationItem)dev[6]).Degrees = 0; ((DeviationItem)dev[6]).WestHemisphere = false; }
+				if (dev.Count == 24)
+					foreach (int i in new[] { 0, 6 }) { ((DeviationItem)dev[i]).Degrees = 0; ((DeviationItem)dev[i]).WestHemisphere = false; }
 				Call(form, "setStoreMagneticDeviation");
 				Call(form, "setStoreService", "DefaultMagneticDeviation", "no");
 				if (!pushed) Click(form, "TBMagnetic");

@@ -161,7 +161,7 @@ namespace VallaRix.FU.FlightPlan {
 	    public double geoMagGetDecRet(double lat, double lon, double hgt, int month, int day, int year) {
 		    // Index 0 is padding so the table is indexed by month 1 to 12; any other month value
 		    // throws.
-		    int[] cumdays = { 0, 0, 31, 59, 90, 120, 151, 180, 211, 242, 272, 303, 333 };
+		    int[] cumdays = { 0, 0, 31, 59, 90, 120, 151, 181, 212, 243, 273, 304, 334 };
 		    // For example, 15 March 2010 gives (59 + 15) / 365 + 2010 = 2010.2027; every year is
 		    // divided by 365.
 		    double time = (cumdays[month] + day) / 365.0 + year;

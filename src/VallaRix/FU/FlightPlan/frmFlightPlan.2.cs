@@ -106,7 +106,10 @@ namespace VallaRix.FU.FlightPlan
 					// at zero before every run or output would continue from the previous run.
 					ItemToPrint=0;
 					PageNumber=0;
-					printPreviewDialog1.Icon=(Icon.FromHandle(((Bitmap)imageList1.Images[4]).GetHicon()));
+					// The icon is made once: each handle from GetHicon stays until the program ends.
+					if(PreviewIcon==null)
+						PreviewIcon=Icon.FromHandle(((Bitmap)imageList1.Images[4]).GetHicon());
+					printPreviewDialog1.Icon=PreviewIcon;
 					Margins ThePrintMargins;
 					// PrintType 1 prints landscape with 100 on every side. PrintType 2 (flight
 					// log) prints portrait with left 50, right 100, top 50 and bottom 20. Margins
@@ -842,6 +845,8 @@ namespace VallaRix.FU.FlightPlan
 				case "TBMapSource" :
 					string tempFile;
 					tempFile=Path.GetTempFileName();
+					// The empty file made by GetTempFileName is not the one written below.
+					File.Delete(tempFile);
 					// The extension is replaced so that Process.Start opens the file with whatever
 					// program is registered for that extension.
 					tempFile=tempFile.Remove(tempFile.LastIndexOf('.'));
@@ -858,6 +863,7 @@ namespace VallaRix.FU.FlightPlan
 					break;
 				case "TBGoogleEarth" :
 					tempFile=Path.GetTempFileName();
+					File.Delete(tempFile);
 					tempFile=tempFile.Remove(tempFile.LastIndexOf('.'));
 					tempFile=tempFile + ".kml";
 					WriteKml(tempFile);
@@ -872,6 +878,7 @@ namespace VallaRix.FU.FlightPlan
 					break;
 				case "TBTrackMaker" :
 					tempFile=Path.GetTempFileName();
+					File.Delete(tempFile);
 					tempFile=tempFile.Remove(tempFile.LastIndexOf('.'));
 					tempFile=tempFile + ".gtm";
 					WriteGtm(tempFile);
@@ -996,6 +1003,7 @@ namespace VallaRix.FU.FlightPlan
 					TheText = TheText + "Luca Bianchi\r\n";
 					frmAboutT.textBox1.Text = TheText;
 					frmAboutT.ShowDialog(this);
+					frmAboutT.Dispose();
 					break;
 				case "TBExit" :
 					Application.Exit();

@@ -175,7 +175,7 @@ namespace VallaRix.FU.FlightPlan
 				
 				// legge le righe dei singoli punti della traccia, altitudine esclusa
 				#region legge le righe dei singoli punti della traccia
-				while(A[i].Substring(0,1)=="W")
+				while(i<A.Length && A[i].Substring(0,1)=="W")
 				{
 					string[] SplitLine=A[i].Split(',');
 					
@@ -340,6 +340,7 @@ namespace VallaRix.FU.FlightPlan
 					{
 						// se arriva qua, l'apertura è fallita perché la versione non è più supportata
 						MessageBox.Show(Language.LoadVerErr);
+						ChosenFile="";
 						return; // esce dalla procedura
 					}
 					
@@ -407,6 +408,8 @@ namespace VallaRix.FU.FlightPlan
 				}
 				
 				
+				A[MyIndex2]=A[MyIndex2].Replace(".",DecimalSeparator);
+				A[MyIndex2]=A[MyIndex2].Replace(",",DecimalSeparator);
 				HourFuel=double.Parse(A[MyIndex2]);	// prende l'autonomia oraria del velivolo dalla riga
 				MyIndex2++;
 				
@@ -582,6 +585,9 @@ namespace VallaRix.FU.FlightPlan
 			{
 				MessageBox.Show(MyError.Message,Language.LoadFplErr);
 				ChosenFile="";
+				// As ReadRte does, a file read only in part leaves an empty plan, not empty rows.
+				ClearVariables();
+				MyPlanRows=new PlanItem[0];
 			}
 		}
 
@@ -642,6 +648,8 @@ namespace VallaRix.FU.FlightPlan
 		{
 			bool readytosave=true;
 			MessageBoxButtons MyButtons=MessageBoxButtons.YesNo;
+			StreamWriter tb=null;
+			StreamWriter MyFile=null;
 			
 			try
 			{
@@ -669,7 +677,6 @@ namespace VallaRix.FU.FlightPlan
 				
 				int MyIndex,MyCruisingAlt;
 				string MyLine;
-				StreamWriter tb;
 				int i;
 				double NorthMargin;
 				double SouthMargin;
@@ -677,7 +684,6 @@ namespace VallaRix.FU.FlightPlan
 				double WestMargin;
 				string[] Icons;
 				DateTime MyDateTime;
-				StreamWriter MyFile;
 				int APIndex;
 				int MyIndex2;
 				string MyTitle;
@@ -770,7 +776,7 @@ namespace VallaRix.FU.FlightPlan
 							
 							
 							// doc di creazione file GPX 1.1
-							MyFile = new StreamWriter(ChosenFile,false,System.Text.Encoding.ASCII);
+							MyFile = new StreamWriter(ChosenFile,false,System.Text.Encoding.GetEncoding("ISO-8859-1"));
 							MyFile.WriteLine("<?xml version=\"1.0\" encoding=\"ISO-8859-1\" standalone=\"yes\"?>");
 							MyFile.WriteLine("<gpx");
 							MyFile.WriteLine("version=\"1.1\"");
@@ -881,6 +887,9 @@ namespace VallaRix.FU.FlightPlan
 			catch(Exception MyError)
 			{
 				MessageBox.Show(MyError.Message,Language.SaveErr);
+				if(tb!=null) {tb.Close();}
+				if(MyFile!=null) {MyFile.Close();}
+				readytosave=false;
 			}
 			
 			return readytosave;

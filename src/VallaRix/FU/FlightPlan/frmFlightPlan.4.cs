@@ -296,15 +296,13 @@ namespace VallaRix.FU.FlightPlan
 
 		private void WriteKml(string KmlName)
 		{
+			StreamWriter SW = null;
 			try
 			{
 				string RouteName;
 
-				StreamWriter SW;
-
-				// The file is written as ASCII although the header declares UTF-8. Any non-ASCII
-				// character in names or descriptions is replaced by '?'.
-				SW = new StreamWriter(KmlName, false, Encoding.ASCII);
+				// The file is written as UTF-8, as its header declares.
+				SW = new StreamWriter(KmlName, false, Encoding.UTF8);
 
 				SW.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
 				SW.WriteLine("<kml xmlns=\"http://earth.google.com/kml/2.1\">");
@@ -367,6 +365,8 @@ namespace VallaRix.FU.FlightPlan
 			} // try
 			catch (Exception e)
 			{
+				if (SW != null)
+					SW.Close();
 				MessageBox.Show(e.Message, Language.SaveKmlErr);
 			} // if
 		}
@@ -452,6 +452,7 @@ namespace VallaRix.FU.FlightPlan
 
 		private void WriteGtm(string GtmName)
 		{
+			FileStream streamID = null;
 			try
 			{
 				string t;
@@ -467,7 +468,7 @@ namespace VallaRix.FU.FlightPlan
 				if (File.Exists(GtmName))
 					File.Delete(GtmName);
 
-				FileStream streamID = new FileStream(GtmName, FileMode.CreateNew);
+				streamID = new FileStream(GtmName, FileMode.CreateNew);
 				BinaryWriter writer = new BinaryWriter(streamID, Encoding.Default);
 
 				writer.Write((short) 211);	// <TM7>
@@ -489,7 +490,7 @@ namespace VallaRix.FU.FlightPlan
 				writer.Write(0);			// Unknown
 				writer.Write(MyPlanRows.Length);		// Number of body rows
 				// MyPlanRows[0] is read with no length check. An empty plan throws, and the catch
-				// below reports that as a save error.
+				// below closes the file and reports that as a save error.
 				float min_lat = (float) MyPlanRows[0].LatitudeDecimal;
 				float max_lat = (float) MyPlanRows[0].LatitudeDecimal;
 				float min_lon = (float) MyPlanRows[0].LongitudeDecimal;
@@ -615,6 +616,10 @@ namespace VallaRix.FU.FlightPlan
 			} // try
 			catch (Exception e)
 			{
+				if (streamID != null)
+					streamID.Close();
+				if (MyIconConnection != null)
+					CloseDBIconConnection();
 				MessageBox.Show(e.Message, Language.SaveGtmErr);
 			}
 		}
@@ -646,9 +651,9 @@ namespace VallaRix.FU.FlightPlan
 			DateTime DT0 = new DateTime(1899,12,30);
 			DateTime DT1 = DateTime.Now;
 			UnixFlightDate = (DT1-DT0).TotalDays;
+			StreamWriter SW = null;
 			try
 			{
-				StreamWriter SW;
 				SW = new StreamWriter(RteName, false, Encoding.ASCII);
 
 				SW.WriteLine("OziExplorer Route File Version 1.0");		//Line 1
@@ -704,6 +709,8 @@ namespace VallaRix.FU.FlightPlan
 			} // try
 			catch (Exception e)
 			{
+				if (SW != null)
+					SW.Close();
 				MessageBox.Show(e.Message, Language.SaveRteErr);
 			} // if
 		}

@@ -14,6 +14,7 @@ namespace VallaRix.FU.FlightPlan {
 			/*
 			Loads .gtm trackmaker file.
 			*/
+			FileStream fs=null;
 			try {
 				string HeadTrackMaker;		// read from .gtm file
 				Int16 BytePosition;
@@ -40,7 +41,7 @@ namespace VallaRix.FU.FlightPlan {
 				int Counter;
 
 				//Open .gtm file for reading
-				FileStream fs=new FileStream(GtmName, FileMode.Open);
+				fs=new FileStream(GtmName, FileMode.Open);
 				BinaryReader br=new BinaryReader(fs, System.Text.Encoding.Default);
 
 				// Read the header.
@@ -233,6 +234,10 @@ namespace VallaRix.FU.FlightPlan {
 				fs.Close();
 			}
 			catch(Exception theError) {
+				if (fs!=null)
+					fs.Close();
+				if (MyIconConnection!=null)
+					CloseDBIconConnection();
 				MessageBox.Show(theError.Message, Language.LoadGtmErr);
 			}
 
@@ -279,9 +284,10 @@ namespace VallaRix.FU.FlightPlan {
 			string[] Actions = new string[0];
 
 			ClearVariables();
+			FileStream fs=null;
 			try {
 				//Open .mps file for reading
-				FileStream fs=new FileStream(MpsName, FileMode.Open);
+				fs=new FileStream(MpsName, FileMode.Open);
 				BinaryReader br=new BinaryReader(fs, System.Text.Encoding.Default);
 
 				BytePosition=45;
@@ -410,6 +416,8 @@ namespace VallaRix.FU.FlightPlan {
 				fs.Close();
 			}
 			catch(Exception theError) {
+				if (fs!=null)
+					fs.Close();
 				MessageBox.Show(theError.Message, Language.LoadMpsErr);
 			}
 		}

@@ -178,6 +178,7 @@ namespace VallaRix.FU.FlightPlan
 			MyPath.AddLine(MyXCol + MyXColl[1] - 17, MyYRow + 48, MyXCol + MyXColl[0] + 17, MyYRow + 48);
 			ev.Graphics.FillPath(MyLightGrayBrush, MyPath);
 			ev.Graphics.DrawPath(MyBlackPen, MyPath);
+			MyPath.Dispose();
 			MyRect = new System.Drawing.RectangleF(MyXCol + MyXColl[0], MyYRow + 16, MyXCol + MyXColl[1] - (MyXCol + MyXColl[0]), MyHeaderFont.GetHeight(ev.Graphics) + 10);
 			ev.Graphics.DrawString(Language.FLAlt, MyHeaderFont, MyBlackBrush, MyRect, MyStringFormat);
 			MyRect = new System.Drawing.RectangleF(MyXCol + MyXColl[0], MyYRow + 52, MyXCol + MyXColl[1] - (MyXCol + MyXColl[0]), MyHeaderFont.GetHeight(ev.Graphics));
@@ -304,7 +305,9 @@ namespace VallaRix.FU.FlightPlan
 				MyRect = new System.Drawing.RectangleF(MyXCol + MyXColl[0] + 2, MyYRow, 16, 16);
 				// The Icon and NextIcon values index imageList2, so they must be valid indices
 				// into that list.
-				ev.Graphics.DrawImage(imageList2.Images[MyPlanRows[ItemToPrint].Icon], MyRect);
+				// The image list hands out a new copy of the picture each time.
+				using (Image MyImage = imageList2.Images[MyPlanRows[ItemToPrint].Icon])
+					ev.Graphics.DrawImage(MyImage, MyRect);
 				MyRect = new System.Drawing.RectangleF(MyXCol + MyXColl[0] + 18, MyYRow, MyXCol + MyXColl[1] - (MyXCol + MyXColl[0]) - 18, MyInfoFont.GetHeight(ev.Graphics));
 				ev.Graphics.DrawString(MyPlanRows[ItemToPrint].IDDescription, MyInfoFont, MyBlackBrush, MyRect, MyStringFormat);
 				MyPath = new System.Drawing.Drawing2D.GraphicsPath();
@@ -314,6 +317,7 @@ namespace VallaRix.FU.FlightPlan
 				MyPath.AddLine(MyXCol + MyXColl[1] - 17, MyYRow + 48, MyXCol + MyXColl[0] + 17, MyYRow + 48);
 				ev.Graphics.FillPath(MyLightGrayBrush, MyPath);
 				ev.Graphics.DrawPath(MyBlackPen, MyPath);
+				MyPath.Dispose();
 
 				MyRect = new System.Drawing.RectangleF(MyXCol + MyXColl[0], MyYRow + 16, MyXCol + MyXColl[1] - (MyXCol + MyXColl[0]), MyHeaderFont.GetHeight(ev.Graphics) + 10);
 
@@ -337,7 +341,8 @@ namespace VallaRix.FU.FlightPlan
 				if (MyPlanRows[ItemToPrint].NextIcon > -1)
 				{
 					MyRect = new System.Drawing.RectangleF(MyXCol + MyXColl[0] + 2, MyYRow + 52, 16, 16);
-					ev.Graphics.DrawImage(imageList2.Images[MyPlanRows[ItemToPrint].NextIcon], MyRect);
+					using (Image MyImage = imageList2.Images[MyPlanRows[ItemToPrint].NextIcon])
+						ev.Graphics.DrawImage(MyImage, MyRect);
 				}
 
 				MyRect = new System.Drawing.RectangleF(MyXCol + MyXColl[0] + 18, MyYRow + 52, MyXCol + MyXColl[1] - (MyXCol + MyXColl[0]) - 18, MyInfoFont.GetHeight(ev.Graphics));
@@ -529,6 +534,7 @@ namespace VallaRix.FU.FlightPlan
 				MyPath.AddLine(MyXCol + MyXColl[1] - 17, MyYRow + 48, MyXCol + MyXColl[0] + 17, MyYRow + 48);
 				ev.Graphics.FillPath(MyLightGrayBrush, MyPath);
 				ev.Graphics.DrawPath(MyBlackPen, MyPath);
+				MyPath.Dispose();
 
 				// -- Speed Header
 				MyRect = new System.Drawing.RectangleF(MyXCol + MyXColl[1], MyYRow, MyXCol + MyXColl[2] - (MyXCol + MyXColl[1]), MyInfoFont.GetHeight(ev.Graphics));
@@ -631,7 +637,8 @@ namespace VallaRix.FU.FlightPlan
 
 			// -- Draw logo
             MyRect = new System.Drawing.RectangleF(MyXCol + (ev.MarginBounds.Right - MyXCol - 128) / 2 - 100, ev.MarginBounds.Height - 14, 128, 41);
-			ev.Graphics.DrawImage(imageList3.Images[0], MyRect);
+			using (Image MyImage = imageList3.Images[0])
+				ev.Graphics.DrawImage(MyImage, MyRect);
 			MyStringFormat.Alignment = StringAlignment.Near;
             MyRect = new System.Drawing.RectangleF(MyXCol + (ev.MarginBounds.Right - MyXCol - 128) / 2 - 100 + 140, ev.MarginBounds.Height, 440, MyInfoFontBold.GetHeight(ev.Graphics));
 			ev.Graphics.DrawString("http://www.flightplanner.example ", MyInfoFontBold, MyRedBrush, MyRect, MyStringFormat);
@@ -651,6 +658,23 @@ namespace VallaRix.FU.FlightPlan
 			}
 
 			MyBlackBrush.Dispose();
+			MyWhiteBrush.Dispose();
+			MyRedBrush.Dispose();
+			MyBlueBrush.Dispose();
+			MyGreenBrush.Dispose();
+			MyMagentaBrush.Dispose();
+			MyLightGrayBrush.Dispose();
+			MyGrayBrush.Dispose();
+			MyYellowBrush.Dispose();
+			MyCyanBrush.Dispose();
+			MyInfoFont.Dispose();
+			MyInfoFontBold.Dispose();
+			MyHeaderFont.Dispose();
+			MyTinyFont.Dispose();
+			MyBigVersionFont.Dispose();
+			MyPen.Dispose();
+			MyBlackPen.Dispose();
+			MyStringFormat.Dispose();
 
 		}
 	}

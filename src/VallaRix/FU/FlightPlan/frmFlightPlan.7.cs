@@ -160,7 +160,9 @@ namespace VallaRix.FU.FlightPlan
 				// Icons are drawn at a fixed 16x16 size. Images are indexed by the row's Icon
 				// value, so it must be a valid index into imageList2.
 				stringRectangle = new RectangleF(LeftMargin + ColPos[0] + 2, y, 16, 16);
-				ev.Graphics.DrawImage(this.imageList2.Images[MyPlanRows[ItemToPrint].Icon], stringRectangle);
+				// The image list hands out a new copy of the picture each time.
+				using (Image img = this.imageList2.Images[MyPlanRows[ItemToPrint].Icon])
+					ev.Graphics.DrawImage(img, stringRectangle);
 
 				stringRectangle = new RectangleF(LeftMargin + ColPos[1], y, LeftMargin + ColPos[2] - (LeftMargin + ColPos[1]), AFont.GetHeight(ev.Graphics));
 				ev.Graphics.DrawString(MyPlanRows[ItemToPrint].IDDescription, AFont, sb, stringRectangle, SF);
@@ -229,7 +231,8 @@ namespace VallaRix.FU.FlightPlan
 				if (MyPlanRows[ItemToPrint].NextIcon > -1)
 				{
 					stringRectangle = new RectangleF(LeftMargin + ColPos[0] + 2, y, 16, 16);
-					ev.Graphics.DrawImage(this.imageList2.Images[MyPlanRows[ItemToPrint].NextIcon], stringRectangle);
+					using (Image img = this.imageList2.Images[MyPlanRows[ItemToPrint].NextIcon])
+						ev.Graphics.DrawImage(img, stringRectangle);
 				}
 
 				stringRectangle = new RectangleF(LeftMargin + ColPos[1], y, LeftMargin + ColPos[2] - (LeftMargin + ColPos[1]), AFont.GetHeight(ev.Graphics));
@@ -306,7 +309,8 @@ namespace VallaRix.FU.FlightPlan
 			// The logo is 128x41, centred across the margin width and then shifted 100 units left.
 			// The text at +140 below sits to the right of the logo.
 			stringRectangle = new RectangleF(LeftMargin + ((ev.MarginBounds.Right - LeftMargin) - 128) / 2 - 100, ev.PageBounds.Height - 4 * AFont.GetHeight(ev.Graphics) - 14, 128, 41);
-			ev.Graphics.DrawImage(this.imageList3.Images[0], stringRectangle);
+			using (Image img = this.imageList3.Images[0])
+				ev.Graphics.DrawImage(img, stringRectangle);
 
 			SF.Alignment = StringAlignment.Near;
 			stringRectangle = new RectangleF(LeftMargin + ((ev.MarginBounds.Right - LeftMargin) - 128) / 2 - 100 + 140, ev.PageBounds.Height - 4 * AFont.GetHeight(ev.Graphics), 440, AFont.GetHeight(ev.Graphics));
@@ -325,6 +329,15 @@ namespace VallaRix.FU.FlightPlan
 				ev.HasMorePages = false;
 			}
 			sb.Dispose();
+			sbred.Dispose();
+			sbblue.Dispose();
+			sbgreen.Dispose();
+			sbviolet.Dispose();
+			sbMagenta.Dispose();
+			gridPen.Dispose();
+			AFont.Dispose();
+			TitleFont.Dispose();
+			SF.Dispose();
 		}
 
 		/// <summary>
@@ -424,9 +437,9 @@ namespace VallaRix.FU.FlightPlan
 			string strRet = "0" ;
 			string StrConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\FixDB.mdb" ;
 			string strSQL = "SELECT ID,Description,TextValue FROM Service WHERE Description = ?" ;
+			OleDbConnection myConnection = new OleDbConnection(StrConn);
 			try
 			{
-				OleDbConnection myConnection = new OleDbConnection(StrConn);
 				OleDbCommand cmd = new OleDbCommand(strSQL, myConnection);
 				// A null desc is sent as an empty string.
 				cmd.Parameters.AddWithValue("@Description", desc ?? "");
@@ -448,6 +461,7 @@ namespace VallaRix.FU.FlightPlan
 			}
 			catch
 			{
+				myConnection.Close();
 				return strRet;
 			}
 		}
@@ -463,9 +477,9 @@ namespace VallaRix.FU.FlightPlan
 			string StrConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\FixDB.mdb" ;
 			string strSQL = "SELECT * FROM MagneticDeviation WHERE ItemID = 1" ;
 
+			OleDbConnection myConnection = new OleDbConnection(StrConn);
 			try
 			{
-				OleDbConnection myConnection = new OleDbConnection(StrConn);
 				OleDbCommand cmd = new OleDbCommand(strSQL, myConnection);
 				cmd.CommandTimeout = 30;
 
@@ -514,6 +528,7 @@ namespace VallaRix.FU.FlightPlan
 			}
 			catch (Exception)
 			{
+				myConnection.Close();
 			}
 		}
 
@@ -525,9 +540,9 @@ namespace VallaRix.FU.FlightPlan
 		{
 			string StrConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\FixDB.mdb" ;
 			string strSQL = "SELECT ID,Description,TextValue FROM Service WHERE Description = ?" ;
+			OleDbConnection myConnection = new OleDbConnection(StrConn);
 			try
 			{
-				OleDbConnection myConnection = new OleDbConnection(StrConn);
 				OleDbCommand cmd = new OleDbCommand(strSQL, myConnection);
 				cmd.Parameters.AddWithValue("@Description", desc ?? "");
 				cmd.CommandTimeout = 30;
@@ -550,23 +565,25 @@ namespace VallaRix.FU.FlightPlan
 				cmd.Dispose();
 				myConnection.Close();
 			}
-			catch
+			catch (Exception MyError)
 			{
+				myConnection.Close();
+				MessageBox.Show(MyError.Message, "Flight Plan");
 			}
 		}
 
 		/// <summary>
 		/// Writes back the reverse of getStoreMagneticDeviation, with west stored as negative. This
 		/// requires DefaultDeviation to hold at least 24 DeviationItem entries, otherwise the error
-		/// is swallowed and nothing is saved.
+		/// is shown and nothing is saved.
 		/// </summary>
 		internal void setStoreMagneticDeviation()
 		{
 			string StrConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\FixDB.mdb" ;
 			string strSQL = "SELECT * FROM MagneticDeviation WHERE ItemID = 1" ;
+			OleDbConnection myConnection = new OleDbConnection(StrConn);
 			try
 			{
-				OleDbConnection myConnection = new OleDbConnection(StrConn);
 				OleDbCommand cmd = new OleDbCommand(strSQL, myConnection);
 				cmd.CommandTimeout = 30;
 
@@ -594,8 +611,10 @@ namespace VallaRix.FU.FlightPlan
 				cmd.Dispose();
 				myConnection.Close();
 			}
-			catch
+			catch (Exception MyError)
 			{
+				myConnection.Close();
+				MessageBox.Show(MyError.Message, "Flight Plan");
 			}
 		}
 
@@ -608,9 +627,9 @@ namespace VallaRix.FU.FlightPlan
 			string strRet = "0" ;
 			string StrConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\ICAO.mdb" ;
 			string strSQL = "SELECT ID,Description,TextValue FROM Service WHERE Description = 'Version'" ;
+			OleDbConnection myConnection = new OleDbConnection(StrConn);
 			try
 			{
-				OleDbConnection myConnection = new OleDbConnection(StrConn);
 				OleDbCommand cmd = new OleDbCommand(strSQL, myConnection);
 				cmd.CommandTimeout = 30;
 
@@ -630,6 +649,7 @@ namespace VallaRix.FU.FlightPlan
 			}
 			catch
 			{
+				myConnection.Close();
 				return strRet;
 			}
 		}

@@ -77,6 +77,7 @@ namespace VallaRix.FU.FlightPlan
 		private int PrintTimeType = 1;
 		private int ItemToPrint;
 		private int PageNumber;
+		private Icon PreviewIcon;
 
 		private static readonly string[] ToolBarButtonNames = {
 			"TBNew", "TBOpen", "TBSave", "TBSaveAs", "TBPreview", "TBPrint", "TBFlightLog", "TBMagnetic", "TBKT", "TBHHMM",

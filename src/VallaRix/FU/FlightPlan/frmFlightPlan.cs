@@ -28,9 +28,9 @@ namespace VallaRix.FU.FlightPlan
             if (lRes != productVersion)
             {
                 MessageBox.Show("Incorrect data base version!", "Flight Plan Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                // Application.Exit does not stop this method, so the rest of the load still runs
-                // after the message is shown.
+                // Application.Exit does not stop this method, so the load ends here.
                 Application.Exit();
+                return;
             }
 
             // Legge il valore di ElevationService dal database
@@ -753,7 +753,7 @@ namespace VallaRix.FU.FlightPlan
                 // A 15 Deg corrispondono 2 valori di deviazione
                 myMagL10 = (int)Math.Floor(myRes / 15);
                 // A course of exactly 360 gives index 24, one past the table, so it wraps to entry
-                // 0 (north).
+                // 0 (north), and its offset from that entry is taken from 0 as well.
                 if (myMagL10 == 24)
                 {
                     myMagL10 = 0;
@@ -788,7 +788,7 @@ namespace VallaRix.FU.FlightPlan
                 calc = myHightDeviation - myLowDeviation;
                 calc /= 15;
                 // per ogni Deg di differenza tra le deviazioni aggiungo (o tolgo) l'errore corrispondente
-                calc = (myRes - myMagL10 * 15) * calc;
+                calc = (myRes % 360 - myMagL10 * 15) * calc;
                 // apporto la variazione alla rotta
                 myRes -= myLowDeviation + calc;
             }

@@ -172,7 +172,10 @@ namespace VallaRix.FU.FlightPlan{
 
 		private void SetToolTipButton(){
 			//Set Tooltip
-			ToolTip MyToolTIp=new ToolTip();
+			// The tooltip joins the form's components, so it is disposed with the form.
+			if(components==null)
+				components=new System.ComponentModel.Container();
+			ToolTip MyToolTIp=new ToolTip(components);
 			MyToolTIp.SetToolTip(this.button5,Language.frmSpeedTTKT2KM);
 		}
 

@@ -242,7 +242,7 @@ namespace ZedGraph
 				return;
 
 			// For example, the default size 12 at a scale factor of 1.5 gives an 18 pixel head.
-			float scaledSize = (float)( this._size * scaleFactor );
+			float scaledSize = this._size * scaleFactor;
 
 			// Calculate the angle for the line
 			double dY = pixLocation2.Y - pixLocation1.Y;
@@ -280,7 +280,7 @@ namespace ZedGraph
 					PointF[] pts = new PointF[4];
 					// Each side of the head extends a third of its length from the axis; a 12
 					// pixel head is 8 pixels wide at the base.
-					float tmpSize = scaledSize / 3.0F;
+					float halfWidth = scaledSize / 3.0F;
 
 					// The tip of the head is the exact end point of the line.
 					pts[0].X = lengthPixels;
@@ -289,10 +289,10 @@ namespace ZedGraph
 					// Both base corners sit one head length back from the tip, on either side of
 					// the axis.
 					pts[1].X = lengthPixels - scaledSize;
-					pts[1].Y = tmpSize;
+					pts[1].Y = halfWidth;
 
 					pts[2].X = lengthPixels - scaledSize;
-					pts[2].Y = -tmpSize;
+					pts[2].Y = -halfWidth;
 
 					// Repeating the tip closes the triangle back where it started.
 					pts[3] = pts[0];

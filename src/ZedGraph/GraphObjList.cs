@@ -140,7 +140,7 @@ namespace ZedGraph
 			// earlier ones. Only items with the requested zOrder that are visible are drawn.
 			for ( int i = base.Count - 1; i >= 0; i-- )
 			{
-				GraphObj obj = (GraphObj) base[i];
+				GraphObj obj = base[i];
 				if( obj.ZOrder == zOrder && obj.IsVisible )
 				{
 					Region saveRegion = null;
@@ -202,7 +202,7 @@ namespace ZedGraph
 					// && binds tighter than ||, so the first hit is always taken. A later hit
 					// replaces it only when its ZOrder has a strictly greater numeric value. On
 					// ties, the hit with the higher list index wins.
-					if ( index >= 0 && (int) base[i].ZOrder > (int) base[index].ZOrder ||
+					if ( index >= 0 && base[i].ZOrder > base[index].ZOrder ||
 						 index < 0 )
 						index = i;
 				}

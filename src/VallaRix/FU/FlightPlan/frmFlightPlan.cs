@@ -17,15 +17,15 @@ namespace VallaRix.FU.FlightPlan
         /// </summary>
         private void frmFlightPlan_Load(object sender, System.EventArgs e)
         {
-            string defaultLanguageID, stringValue, formCaption, defaultMagneticDeviationString, txMagDevMode, lRes, lCorrect;
+            string defaultLanguageID, stringValue, defaultMagneticDeviationString, tCeMCString, storedVersion, kTeNMString, eteHHMMString;
 
             // Verify Version
             string productVersion = Application.ProductVersion;
             int dotIndex = productVersion.IndexOf(".");
             dotIndex = productVersion.IndexOf(".", dotIndex + 1);
             productVersion = productVersion.Substring(0, dotIndex);
-            lRes = getStoreService("Version");
-            if (lRes != productVersion)
+            storedVersion = getStoreService("Version");
+            if (storedVersion != productVersion)
             {
                 MessageBox.Show("Incorrect data base version!", "Flight Plan Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 // Application.Exit does not stop this method, so the load ends here.
@@ -84,18 +84,18 @@ namespace VallaRix.FU.FlightPlan
             }
 
             // legge il valore di PrintTCeMC dal database 
-            txMagDevMode = getStoreService("TCeMC");
-            if (txMagDevMode == "yes")
+            tCeMCString = getStoreService("TCeMC");
+            if (tCeMCString == "yes")
             {
                 toolBar1.Buttons["TBMagnetic"].Pushed = true;
                 PrintCourseType = 2;
             }
 
             // legge il valore di KTeNM dal database 
-            lCorrect = getStoreService("KTeNM");
+            kTeNMString = getStoreService("KTeNM");
             // The knots setting overrides the speed column chosen earlier and also switches the
             // distance column, so this block must come after the SpeedType block.
-            if (lCorrect == "yes")
+            if (kTeNMString == "yes")
             {
                 toolBar1.Buttons["TBKT"].Pushed = true;
                 PrintMeasureUnit = 2;
@@ -111,8 +111,8 @@ namespace VallaRix.FU.FlightPlan
             }
             
             // legge il valore di HHMMeMS dal database
-            lRes = getStoreService("ETEHHMM");
-            if (lRes == "yes")
+            eteHHMMString = getStoreService("ETEHHMM");
+            if (eteHHMMString == "yes")
             {
                 toolBar1.Buttons["TBHHMM"].Pushed = true;
                 PrintTimeType = 2;
@@ -124,36 +124,36 @@ namespace VallaRix.FU.FlightPlan
             // Stored value "0" means following the system UI language. Names map to Windows LCIDs,
             // but only Italian (1040, 2064), Portuguese (1046, 2070) and the English fallback have
             // translations. German, French and Spanish IDs therefore end up in English.
-            int pLangID;
+            int langID;
             if (defaultLanguageID == "0")
             {
-                pLangID = GetSystemDefaultLangID();
+                langID = GetSystemDefaultLangID();
             }
             else
             {
                 switch (defaultLanguageID)
                 {
                     case "Italian":
-                        pLangID = 1040;
+                        langID = 1040;
                         break;
                     case "German":
-                        pLangID = 1031;
+                        langID = 1031;
                         break;
                     case "French":
-                        pLangID = 1036;
+                        langID = 1036;
                         break;
                     case "Spanish":
-                        pLangID = 1034;
+                        langID = 1034;
                         break;
                     case "Portuguese":
-                        pLangID = 1046;
+                        langID = 1046;
                         break;
                     default:
-                        pLangID = 1033;
+                        langID = 1033;
                         break;
                 }
             }
-            switch (pLangID)
+            switch (langID)
             {
                 case 1040:
                     //Italian
@@ -181,8 +181,7 @@ namespace VallaRix.FU.FlightPlan
                     toolBar1.Buttons["TBEnglish"].Pushed = true;
                     break;
             }
-            formCaption = "Flight Plan " + productVersion;
-            this.Text = formCaption;
+            this.Text = "Flight Plan " + productVersion;
 
             //Disegna la griglia del piano di volo
             DataGridTableStyle dataGridTableStyle1 = new System.Windows.Forms.DataGridTableStyle();

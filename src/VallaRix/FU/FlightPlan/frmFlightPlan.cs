@@ -737,7 +737,7 @@ namespace VallaRix.FU.FlightPlan
         /// </summary>
         private double CalcCompassCourse(double myC)
         {
-            int myMagL10, myMagH10;
+            int myLowIndex, myHighIndex;
             double calc;
             int myLowDeviation, myHightDeviation;
             double myRes = myC;
@@ -750,31 +750,31 @@ namespace VallaRix.FU.FlightPlan
             if (DefaultMagneticDeviation && PrintCourseType == 2)
             {
                 // A 15 Deg corrispondono 2 valori di deviazione
-                myMagL10 = (int)Math.Floor(myRes / 15);
+                myLowIndex = (int)Math.Floor(myRes / 15);
                 // A course of exactly 360 gives index 24, one past the table, so it wraps to entry
                 // 0 (north), and its offset from that entry is taken from 0 as well.
-                if (myMagL10 == 24)
+                if (myLowIndex == 24)
                 {
-                    myMagL10 = 0;
+                    myLowIndex = 0;
                 }
                 // The upper neighbour of the last sector (index 23, 345..360 degrees) is entry 0,
                 // so interpolation wraps through north.
-                myMagH10 = myMagL10 + 1;
-                if (myMagH10 == 24)
+                myHighIndex = myLowIndex + 1;
+                if (myHighIndex == 24)
                 {
-                    myMagH10 = 0;
+                    myHighIndex = 0;
                 }
 
                 // Lettura1 - Mag = Variazione dalla rotta Reale
                 DeviationItem myDItem;
-                myDItem = (DeviationItem)DefaultDeviation[myMagL10];
+                myDItem = (DeviationItem)DefaultDeviation[myLowIndex];
                 myLowDeviation = (Int32)myDItem.Degrees;
                 if (myDItem.WestHemisphere)
                 {
                     myLowDeviation = -myLowDeviation;
                 }
                 // Lettura2 - Mag = Variazione dalla rotta Reale
-                myDItem = (DeviationItem)DefaultDeviation[myMagH10];
+                myDItem = (DeviationItem)DefaultDeviation[myHighIndex];
                 myHightDeviation = (Int32)myDItem.Degrees;
                 if (myDItem.WestHemisphere)
                 {
@@ -787,7 +787,7 @@ namespace VallaRix.FU.FlightPlan
                 calc = myHightDeviation - myLowDeviation;
                 calc /= 15;
                 // per ogni Deg di differenza tra le deviazioni aggiungo (o tolgo) l'errore corrispondente
-                calc = (myRes % 360 - myMagL10 * 15) * calc;
+                calc = (myRes % 360 - myLowIndex * 15) * calc;
                 // apporto la variazione alla rotta
                 myRes -= myLowDeviation + calc;
             }
@@ -834,27 +834,27 @@ namespace VallaRix.FU.FlightPlan
         /// </summary>
         private void EditPlanItem()
         {
-            int iCounter;
+            int currentRow;
             bool cycle = false;
 
 
-            iCounter = dataGrid1.CurrentRowIndex;
+            currentRow = dataGrid1.CurrentRowIndex;
             frmPlanItem myfrmItem = new frmPlanItem();
             myfrmItem.Language = Language;
-            myfrmItem.LatDegrees = MyPlanRows[iCounter].LatDegrees;
-            myfrmItem.LatMinutes = MyPlanRows[iCounter].LatMinutes;
-            myfrmItem.LatSeconds = MyPlanRows[iCounter].LatSeconds;
-            myfrmItem.SouthHemisphere = MyPlanRows[iCounter].SouthHemisphere;
-            myfrmItem.LonDegrees = MyPlanRows[iCounter].LonDegrees;
-            myfrmItem.LonMinutes = MyPlanRows[iCounter].LonMinutes;
-            myfrmItem.LonSeconds = MyPlanRows[iCounter].LonSeconds;
-            myfrmItem.WestHemisphere = MyPlanRows[iCounter].WestHemisphere;
-            myfrmItem.Altitude = MyPlanRows[iCounter].Altitude;
-            myfrmItem.TerrainAltitude = MyPlanRows[iCounter].TerrainAltitude;
-            myfrmItem.Speed = MyPlanRows[iCounter].Speed;
-            myfrmItem.IconElement = MyPlanRows[iCounter].Icon;
-            myfrmItem.Description = MyPlanRows[iCounter].Description;
-            myfrmItem.ID = MyPlanRows[iCounter].IDDescription;
+            myfrmItem.LatDegrees = MyPlanRows[currentRow].LatDegrees;
+            myfrmItem.LatMinutes = MyPlanRows[currentRow].LatMinutes;
+            myfrmItem.LatSeconds = MyPlanRows[currentRow].LatSeconds;
+            myfrmItem.SouthHemisphere = MyPlanRows[currentRow].SouthHemisphere;
+            myfrmItem.LonDegrees = MyPlanRows[currentRow].LonDegrees;
+            myfrmItem.LonMinutes = MyPlanRows[currentRow].LonMinutes;
+            myfrmItem.LonSeconds = MyPlanRows[currentRow].LonSeconds;
+            myfrmItem.WestHemisphere = MyPlanRows[currentRow].WestHemisphere;
+            myfrmItem.Altitude = MyPlanRows[currentRow].Altitude;
+            myfrmItem.TerrainAltitude = MyPlanRows[currentRow].TerrainAltitude;
+            myfrmItem.Speed = MyPlanRows[currentRow].Speed;
+            myfrmItem.IconElement = MyPlanRows[currentRow].Icon;
+            myfrmItem.Description = MyPlanRows[currentRow].Description;
+            myfrmItem.ID = MyPlanRows[currentRow].IDDescription;
             myfrmItem.AltService = MyElevationService;
             do
             {
@@ -870,7 +870,7 @@ namespace VallaRix.FU.FlightPlan
                     // single pass.
                     for (int myCount = 0; myCount < MyPlanRows.Length; ++myCount)
                     {
-                        if (MyPlanRows[myCount].IDDescription == myfrmItem.ID && myCount != iCounter)
+                        if (MyPlanRows[myCount].IDDescription == myfrmItem.ID && myCount != currentRow)
                         {
                             MessageBox.Show(Language.MsgWPPresent1 + " " + myfrmItem.ID + " " + Language.MsgWPPresent2, "Flight plan - " + Language.MsgWPPresent3);
                             cycle = true;
@@ -879,20 +879,20 @@ namespace VallaRix.FU.FlightPlan
                     }
                     if (cycle == false)
                     {
-                        MyPlanRows[iCounter].LatDegrees = myfrmItem.LatDegrees;
-                        MyPlanRows[iCounter].LatMinutes = myfrmItem.LatMinutes;
-                        MyPlanRows[iCounter].LatSeconds = myfrmItem.LatSeconds;
-                        MyPlanRows[iCounter].SouthHemisphere = myfrmItem.SouthHemisphere;
-                        MyPlanRows[iCounter].LonDegrees = myfrmItem.LonDegrees;
-                        MyPlanRows[iCounter].LonMinutes = myfrmItem.LonMinutes;
-                        MyPlanRows[iCounter].LonSeconds = myfrmItem.LonSeconds;
-                        MyPlanRows[iCounter].WestHemisphere = myfrmItem.WestHemisphere;
-                        MyPlanRows[iCounter].Altitude = myfrmItem.Altitude;
-                        MyPlanRows[iCounter].TerrainAltitude = myfrmItem.TerrainAltitude;
-                        MyPlanRows[iCounter].Speed = myfrmItem.Speed;
-                        MyPlanRows[iCounter].Icon = myfrmItem.IconElement;
-                        MyPlanRows[iCounter].Description = myfrmItem.Description;
-                        MyPlanRows[iCounter].IDDescription = myfrmItem.ID;
+                        MyPlanRows[currentRow].LatDegrees = myfrmItem.LatDegrees;
+                        MyPlanRows[currentRow].LatMinutes = myfrmItem.LatMinutes;
+                        MyPlanRows[currentRow].LatSeconds = myfrmItem.LatSeconds;
+                        MyPlanRows[currentRow].SouthHemisphere = myfrmItem.SouthHemisphere;
+                        MyPlanRows[currentRow].LonDegrees = myfrmItem.LonDegrees;
+                        MyPlanRows[currentRow].LonMinutes = myfrmItem.LonMinutes;
+                        MyPlanRows[currentRow].LonSeconds = myfrmItem.LonSeconds;
+                        MyPlanRows[currentRow].WestHemisphere = myfrmItem.WestHemisphere;
+                        MyPlanRows[currentRow].Altitude = myfrmItem.Altitude;
+                        MyPlanRows[currentRow].TerrainAltitude = myfrmItem.TerrainAltitude;
+                        MyPlanRows[currentRow].Speed = myfrmItem.Speed;
+                        MyPlanRows[currentRow].Icon = myfrmItem.IconElement;
+                        MyPlanRows[currentRow].Description = myfrmItem.Description;
+                        MyPlanRows[currentRow].IDDescription = myfrmItem.ID;
 
                         CalcPlan();
                         EnableButton();
@@ -912,12 +912,12 @@ namespace VallaRix.FU.FlightPlan
         private void FixManage()
         {
             bool cycle = false;
-            bool myResult = false;
-            string newDescription;
+            bool cancelled = false;
+            string newID;
             int suggestedSpeed = 0;
             int suggestedAltitude = 0;
 
-            newDescription = "";
+            newID = "";
 
             frmDBFix myfrmDBFix = new frmDBFix();
             myfrmDBFix.Language = Language;
@@ -929,9 +929,9 @@ namespace VallaRix.FU.FlightPlan
             {
                 if (PlanID != "")
                 {
-                    newDescription = PlanID + "-";
+                    newID = PlanID + "-";
                 }
-                newDescription += myfrmDBFix.ID;
+                newID += myfrmDBFix.ID;
 
                 if (MyPlanRows.Length > 0)
                 {
@@ -946,27 +946,27 @@ namespace VallaRix.FU.FlightPlan
                     // accepted as it is.
                     for (int myCounter = 0; myCounter < MyPlanRows.Length; ++myCounter)
                     {
-                        if (MyPlanRows[myCounter].IDDescription == newDescription || newDescription == "")
+                        if (MyPlanRows[myCounter].IDDescription == newID || newID == "")
                         {
                             cycle = true;
                             frmID myfrmID = new frmID();
                             myfrmID.Language = Language;
-                            myfrmID.ID = newDescription;
+                            myfrmID.ID = newID;
                             if (myfrmID.ShowDialog(this) == DialogResult.OK)
                             {
-                                newDescription = myfrmID.ID;
+                                newID = myfrmID.ID;
                             }
                             else
                             {
-                                myResult = true;
+                                cancelled = true;
                             }
                             myfrmID.Dispose();
                             break;
                         }
                     }
-                } while (cycle && !myResult);
+                } while (cycle && !cancelled);
 
-                if (!cycle && !myResult)
+                if (!cycle && !cancelled)
                 {
                     if (suggestedAltitude < myfrmDBFix.Altitude)
                     {
@@ -976,7 +976,7 @@ namespace VallaRix.FU.FlightPlan
                     {
                         suggestedSpeed = DefaultSpeed;
                     }
-                    AddPlanElement(newDescription, myfrmDBFix.LatDegrees, myfrmDBFix.LatMinutes, myfrmDBFix.LatSeconds, myfrmDBFix.SouthHemisphere, myfrmDBFix.LonDegrees, myfrmDBFix.LonMinutes, myfrmDBFix.LonSeconds, myfrmDBFix.WestHemisphere, suggestedAltitude, myfrmDBFix.Altitude, suggestedSpeed, myfrmDBFix.IconElement, myfrmDBFix.Description, true);
+                    AddPlanElement(newID, myfrmDBFix.LatDegrees, myfrmDBFix.LatMinutes, myfrmDBFix.LatSeconds, myfrmDBFix.SouthHemisphere, myfrmDBFix.LonDegrees, myfrmDBFix.LonMinutes, myfrmDBFix.LonSeconds, myfrmDBFix.WestHemisphere, suggestedAltitude, myfrmDBFix.Altitude, suggestedSpeed, myfrmDBFix.IconElement, myfrmDBFix.Description, true);
                     dataGrid1.CurrentRowIndex = MyPlanRows.Length - 1;
                 }
             }

@@ -307,8 +307,7 @@ namespace VallaRix.FU.FlightPlan
 					frmFU.Dispose();
 					break;
 				case "TBAdd" :
-					string MyID="";
-					bool iSoD;
+					bool cycle;
 					int i;
 					frmPlanItem frmP = new frmPlanItem();
 					frmP.Language=Language;
@@ -328,17 +327,17 @@ namespace VallaRix.FU.FlightPlan
 					else
 						frmP.Speed=DefaultSpeed;
 					frmP.TerrainAltitude=0;
-					// The dialog reopens while the ID is empty or already used. Cancel leaves iSoD
+					// The dialog reopens while the ID is empty or already used. Cancel leaves cycle
 					// false and ends the loop without adding anything.
 					do
 					{
-						iSoD=false;
+						cycle=false;
 						if(frmP.ShowDialog(this)==DialogResult.OK)
 						{
 							if(frmP.ID=="")
 							{
 								MessageBox.Show(Language.NeedID, "Flight plan - " + Language.NeedIDT);
-								iSoD=true;
+								cycle=true;
 							}
 							// Duplicates are detected by exact, case-sensitive string equality on
 							// IDDescription.
@@ -347,11 +346,11 @@ namespace VallaRix.FU.FlightPlan
 								if(MyPlanRows[i].IDDescription==frmP.ID)
 								{
 									MessageBox.Show(Language.MsgWPPresent1 + " " + frmP.ID + " " + Language.MsgWPPresent2, "Flight plan - " + Language.MsgWPPresent3);
-									iSoD=true;
+									cycle=true;
 									break;
 								}
 							}
-							if(iSoD==false)
+							if(cycle==false)
 							{
 								AddPlanElement(frmP.ID,frmP.LatDegrees,frmP.LatMinutes,frmP.LatSeconds,frmP.SouthHemisphere,frmP.LonDegrees,frmP.LonMinutes,frmP.LonSeconds,frmP.WestHemisphere,frmP.Altitude,frmP.TerrainAltitude,frmP.Speed,frmP.IconElement,frmP.Description,true);
 								// The new waypoint is appended at the end, so the last row is
@@ -359,7 +358,7 @@ namespace VallaRix.FU.FlightPlan
 								dataGrid1.CurrentRowIndex=MyPlanRows.Length-1;
 							}
 						}
-					}while(iSoD==true);
+					}while(cycle==true);
 					frmP.Dispose();
 					break;
 				case "TBEdit" :
@@ -711,14 +710,14 @@ namespace VallaRix.FU.FlightPlan
 						if(PreviousLen>-1)
 							WPStart=MyPlanRows[CurrentRow].IDDescription.Substring(0,PreviousLen);
 					}
-					VallaRix.FU.FlightPlan.frmFlightPlanID frmID = new VallaRix.FU.FlightPlan.frmFlightPlanID();
-					frmID.Language=Language;
-					frmID.PlanID=WPStart;
-					frmID.FlightPlanID=PlanID;
-					if(frmID.ShowDialog(this)==DialogResult.OK)
+					VallaRix.FU.FlightPlan.frmFlightPlanID frmFPID = new VallaRix.FU.FlightPlan.frmFlightPlanID();
+					frmFPID.Language=Language;
+					frmFPID.PlanID=WPStart;
+					frmFPID.FlightPlanID=PlanID;
+					if(frmFPID.ShowDialog(this)==DialogResult.OK)
 					{
-						EditP=frmID.EditProperties;
-						WPStart=frmID.PlanID;
+						EditP=frmFPID.EditProperties;
+						WPStart=frmFPID.PlanID;
 						if(WPStart.Length>0)
 							WPStart = WPStart + "-";
 						// The old prefix is replaced by the new one. With old "ABC-" and new
@@ -726,7 +725,7 @@ namespace VallaRix.FU.FlightPlan
 						// giving "03". An empty old prefix makes LenRep 0, so every affected ID
 						// gets the new prefix prepended.
 						LenRep=WPStart.Length;
-						NewPlanID=frmID.FlightPlanID;
+						NewPlanID=frmFPID.FlightPlanID;
 						if(NewPlanID.Length>0)
 							NewPlanID = NewPlanID + "-";
 						for(i=0;i<MyPlanRows.Length;i++)
@@ -760,17 +759,17 @@ namespace VallaRix.FU.FlightPlan
 						// The plan's own ID changes only when the dialog's EditProperties option
 						// is set.
 						if(EditP==true)
-							PlanID=frmID.FlightPlanID;
+							PlanID=frmFPID.FlightPlanID;
 					}
-					frmID.Dispose();
+					frmFPID.Dispose();
 					break;
 				case "TBMetarReader" :
-					bool iSelAny;
+					bool SelAnyMetar;
 					int ContWP;
 					string StrArgs;
 					string LatLonMetar;
 					FileVersionInfo fvi;
-					iSelAny=false;
+					SelAnyMetar=false;
 					ContWP=0;
 					VallaRix.FU.FlightPlan.frmMetarReader frmMetar = new VallaRix.FU.FlightPlan.frmMetarReader();
 					frmMetar.Language=Language;
@@ -785,10 +784,10 @@ namespace VallaRix.FU.FlightPlan
 							if(StrArgs!="")
 								StrArgs=StrArgs + "\r\n";
 							StrArgs=StrArgs + MyPlanRows[i].IDDescription + " - " + MyPlanRows[i].Description + " - " + MyPlanRows[i].LatitudeString + " - " + MyPlanRows[i].LongitudeString;
-							iSelAny=true;
+							SelAnyMetar=true;
 						}
 					}
-					if(iSelAny==false)
+					if(SelAnyMetar==false)
 						StrArgs=MyPlanRows[CurrentRow].IDDescription + " - " + MyPlanRows[CurrentRow].Description + " - " + MyPlanRows[CurrentRow].LatitudeString + " - " + MyPlanRows[CurrentRow].LongitudeString;
 					frmMetar.SearchNear=StrArgs;
 					if(frmMetar.ShowDialog(this)==DialogResult.OK)
@@ -796,7 +795,7 @@ namespace VallaRix.FU.FlightPlan
 						AircraftPosCodSource=frmMetar.AircraftPosCodSource;
 						MilesRange=frmMetar.Miles;
 						StrArgs="";
-						iSelAny=false;
+						SelAnyMetar=false;
 						for(i=0;i<MyPlanRows.Length;i++)
 						{
 							if(dataGrid1.IsSelected(i)==true)
@@ -810,10 +809,10 @@ namespace VallaRix.FU.FlightPlan
 								LatLonMetar=MyPlanRows[i].LongitudeString;
 								StrArgs = StrArgs + " " + LatLonMetar.Substring(0,3) + LatLonMetar.Substring(4,2) + LatLonMetar.Substring(7,2) + LatLonMetar.Substring(10,1);
 								ContWP++;
-								iSelAny=true;
+								SelAnyMetar=true;
 							}
 						}
-						if(iSelAny==false)
+						if(SelAnyMetar==false)
 						{
 							LatLonMetar=MyPlanRows[CurrentRow].LatitudeString;
 							StrArgs = " " + LatLonMetar.Substring(0,2) + LatLonMetar.Substring(3,2) + LatLonMetar.Substring(6,2) + LatLonMetar.Substring(9,1);

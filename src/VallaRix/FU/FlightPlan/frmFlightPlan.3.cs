@@ -102,7 +102,7 @@ namespace VallaRix.FU.FlightPlan
 
 		private string ReadFlightPlanFile(string fName)
 		{
-			string tempstr="";
+			string FileText="";
 			try
 			{
 				StreamReader sr=new StreamReader(fName);
@@ -112,11 +112,11 @@ namespace VallaRix.FU.FlightPlan
 				{
 					L+=str.Length;
 					if(L>65536) {break;}
-					if(tempstr!="") {tempstr+="\r\n";}
-					tempstr+=str;
+					if(FileText!="") {FileText+="\r\n";}
+					FileText+=str;
 				}
 				sr.Close();
-				return tempstr;
+				return FileText;
 			}
 			catch(Exception MyError)
 			{
@@ -147,11 +147,11 @@ namespace VallaRix.FU.FlightPlan
 				ChosenFile=RteName;
 				
 				
-				int MyIncorporatedAirway;
+				int MyTerrainAltitude;
 				int MySpeed;
 				int MyIcon;
 				string MyDescription;
-				string MySplitMyLatSeconds;	// descrizione del punto
+				string MyPointDescription;	// descrizione del punto
 				double MyCoordinate;	// coordinata in formato decimale
 				
 				
@@ -169,8 +169,8 @@ namespace VallaRix.FU.FlightPlan
 				
 				
 				// recupera il nome della rotta (terza colonna della riga che ha l'indice corretto)
-				string[] Temp2=A[i-1].Split(',');
-				FPTitle=Temp2[2].Replace('Ñ',',');
+				string[] SplitRouteLine=A[i-1].Split(',');
+				FPTitle=SplitRouteLine[2].Replace('Ñ',',');
 				
 				
 				// legge le righe dei singoli punti della traccia, altitudine esclusa
@@ -244,15 +244,15 @@ namespace VallaRix.FU.FlightPlan
 					}
 					
 					MyAltitude=0;
-					MyIncorporatedAirway=0;
+					MyTerrainAltitude=0;
 					MySpeed=DefaultSpeed;
 					MyIcon=DefaultIcon;
 					
-					MySplitMyLatSeconds=SplitLine[13].Replace('Ñ',',');
+					MyPointDescription=SplitLine[13].Replace('Ñ',',');
 					
 					// La variabile MyAltitude è per ora lasciata a zero, poi sarà letta dal file .wpt
 					
-					AddPlanElement(MyDescription,MyLatDegrees,MyLatMinutes,MyLatSeconds,MySouthHemisphere,MyLonDegrees,MyLonMinutes,MyLonSeconds,MyWestHemisphere,MyAltitude,MyIncorporatedAirway,MySpeed,MyIcon,MySplitMyLatSeconds,false);
+					AddPlanElement(MyDescription,MyLatDegrees,MyLatMinutes,MyLatSeconds,MySouthHemisphere,MyLonDegrees,MyLonMinutes,MyLonSeconds,MyWestHemisphere,MyAltitude,MyTerrainAltitude,MySpeed,MyIcon,MyPointDescription,false);
 					
 					// passa alla riga successiva all'ultima riga di punto di traccia
 					i++;
@@ -261,11 +261,11 @@ namespace VallaRix.FU.FlightPlan
 				
 				
 				// esegue la seconda fase di lettura per le altitudini --------------------------------------
-				string[] Destination=ReadFlightPlanFile(Path.ChangeExtension(RteName,".wpt")).Replace("\r\n","\r").Split(new[] { '\r', '\n' });
-				for(i=4; i<Destination.Length; i++)
+				string[] WptLines=ReadFlightPlanFile(Path.ChangeExtension(RteName,".wpt")).Replace("\r\n","\r").Split(new[] { '\r', '\n' });
+				for(i=4; i<WptLines.Length; i++)
 				{
 					// spezza la riga, prende il nome della riga e la quota
-					string[] SplitLine=Destination[i].Split(',');
+					string[] SplitLine=WptLines[i].Split(',');
 					MyDescription=SplitLine[1].Replace('Ñ',',');
 					
 					for(int j=0; j<MyPlanRows.Length; j++)
@@ -301,10 +301,10 @@ namespace VallaRix.FU.FlightPlan
 			int MyLonSeconds;
 			bool MyWestHemisphere=false;
 			int MyAltitude;
-			int ArcChoice;
-			int MyPower;
-			int MyRPM;
-			int MyMP;
+			int MyTerrainAltitude;
+			int MyWindSpeed;
+			int MyWindDirection;
+			int MyWindDirectionType;
 			int MySpeed;
 			int MyIcon;
 			string MyPointDescription;
@@ -534,12 +534,12 @@ namespace VallaRix.FU.FlightPlan
 						// se la versione è maggiore o uguale alla 3.0 legge la riga aggiuntiva per le aerovie
 						// altrimenti salta questa riga e dà 0 (Nessuna aerovia selezionata)
 						MyIndex2++;
-						ArcChoice=int.Parse(A[MyIndex2]);
+						MyTerrainAltitude=int.Parse(A[MyIndex2]);
 					}
 					else
 					{
 						// forza a usare il valore di default pari a nessuna aerovia
-						ArcChoice=0;
+						MyTerrainAltitude=0;
 					}
 					
 					// prende la velocità della tratta
@@ -551,20 +551,20 @@ namespace VallaRix.FU.FlightPlan
 					if(Versione.CompareTo("3.7")>=0)
 					{
 						MyIndex2++;
-						MyPower=int.Parse(A[MyIndex2]);
+						MyWindSpeed=int.Parse(A[MyIndex2]);
 						
 						MyIndex2++;
-						MyRPM=int.Parse(A[MyIndex2]);
+						MyWindDirection=int.Parse(A[MyIndex2]);
 						
 						MyIndex2++;
-						MyMP=int.Parse(A[MyIndex2]);
+						MyWindDirectionType=int.Parse(A[MyIndex2]);
 					}
 					else
 					{
 						// se si tratta di versioni vecchie forza le variabili a 0 (default)
-						MyPower=0;
-						MyRPM=0;
-						MyMP=0;
+						MyWindSpeed=0;
+						MyWindDirection=0;
+						MyWindDirectionType=0;
 					}
 					
 					
@@ -574,7 +574,7 @@ namespace VallaRix.FU.FlightPlan
 					
 					
 					// istanzia la nuova riga
-					MyPlanRows[MyIndex]=new PlanItem(MyIDDescription,MyLatDegrees,MyLatMinutes,MyLatSeconds,MySouthHemisphere,MyLonDegrees,MyLonMinutes,MyLonSeconds,MyWestHemisphere,MyAltitude,ArcChoice,MySpeed,MyPower,MyRPM,MyMP,MyIcon,MyPointDescription);
+					MyPlanRows[MyIndex]=new PlanItem(MyIDDescription,MyLatDegrees,MyLatMinutes,MyLatSeconds,MySouthHemisphere,MyLonDegrees,MyLonMinutes,MyLonSeconds,MyWestHemisphere,MyAltitude,MyTerrainAltitude,MySpeed,MyWindSpeed,MyWindDirection,MyWindDirectionType,MyIcon,MyPointDescription);
 				}
 				
 				// correzione per il titolo del piano di volo, in caso di versione del file aperto più datato ai piani di volo
@@ -598,7 +598,7 @@ namespace VallaRix.FU.FlightPlan
 			{
 				string NewIDDescription;
 				int MyIndex3;
-				bool TryAgain;
+				bool NameIsFree;
 				bool ShowMessage=false;
 				
 				for(int MyIndex=0; MyIndex<MyPlanRows.Length; MyIndex++)
@@ -614,12 +614,12 @@ namespace VallaRix.FU.FlightPlan
 								{
 									MyIndex3++;
 									NewIDDescription=MyPlanRows[MyIndex].IDDescription+" "+MyIndex3.ToString();
-									TryAgain=true;
+									NameIsFree=true;
 									for(int MyIndex4=0; MyIndex4<MyPlanRows.Length; MyIndex4++)
 									{
-										if(MyPlanRows[MyIndex4].IDDescription==NewIDDescription) {TryAgain=false;}
+										if(MyPlanRows[MyIndex4].IDDescription==NewIDDescription) {NameIsFree=false;}
 									}
-								} while(TryAgain==false);
+								} while(NameIsFree==false);
 								MyPlanRows[MyIndex2].IDDescription=NewIDDescription;
 								NeedSave=true;
 								ShowMessage=true;
@@ -648,7 +648,7 @@ namespace VallaRix.FU.FlightPlan
 		{
 			bool readytosave=true;
 			MessageBoxButtons MyButtons=MessageBoxButtons.YesNo;
-			StreamWriter tb=null;
+			StreamWriter PlnFile=null;
 			StreamWriter MyFile=null;
 			
 			try
@@ -708,14 +708,14 @@ namespace VallaRix.FU.FlightPlan
 						case ".pln":
 							// **************************** salva in formato Microsoft Flight Simulator ****************************
 							MyCruisingAlt=-9999;
-							tb = new StreamWriter(ChosenFile, false, System.Text.Encoding.ASCII);
+							PlnFile = new StreamWriter(ChosenFile, false, System.Text.Encoding.ASCII);
 							#region salva in formato Microsoft Flight Simulator
-							tb.WriteLine("[flightplan]");
-							tb.WriteLine("AppVersion=9.0.30612");
-							tb.WriteLine("title="+FPTitle);
-							tb.WriteLine("description="+FPTitle);
-							tb.WriteLine("type=VFR");
-							tb.WriteLine("routetype=1");
+							PlnFile.WriteLine("[flightplan]");
+							PlnFile.WriteLine("AppVersion=9.0.30612");
+							PlnFile.WriteLine("title="+FPTitle);
+							PlnFile.WriteLine("description="+FPTitle);
+							PlnFile.WriteLine("type=VFR");
+							PlnFile.WriteLine("routetype=1");
 							
 							// cerca l'altitudine maggiore con l'istruzione sottostante
 							for(MyIndex=0; MyIndex<MyPlanRows.Length; MyIndex++)
@@ -723,21 +723,21 @@ namespace VallaRix.FU.FlightPlan
 								if(MyCruisingAlt<MyPlanRows[MyIndex].Altitude) {MyCruisingAlt=MyPlanRows[MyIndex].Altitude;}
 							}
 							
-							tb.WriteLine("cruising_altitude="+MyCruisingAlt);
+							PlnFile.WriteLine("cruising_altitude="+MyCruisingAlt);
 							MyLine="departure_id="+MyPlanRows[0].IDDescription+", ";
 							MyLine=MyLine+LatLonFS2004(MyPlanRows[0].LatDegrees,MyPlanRows[0].LatMinutes,MyPlanRows[0].LatSeconds,MyPlanRows[0].SouthHemisphere,false)+", ";
 							MyLine=MyLine+LatLonFS2004(MyPlanRows[0].LonDegrees,MyPlanRows[0].LonMinutes,MyPlanRows[0].LonSeconds,MyPlanRows[0].WestHemisphere,true)+", ";
 							MyLine=MyLine+AltitudeFS2004(MyPlanRows[0].Altitude);
-							tb.WriteLine(MyLine);
-							tb.WriteLine("departure_position=0");
+							PlnFile.WriteLine(MyLine);
+							PlnFile.WriteLine("departure_position=0");
 							int UltimaRigaValida=MyPlanRows.Length-1;
 							MyLine="destination_id="+MyPlanRows[UltimaRigaValida].IDDescription+", ";
 							MyLine=MyLine+LatLonFS2004(MyPlanRows[UltimaRigaValida].LatDegrees,MyPlanRows[UltimaRigaValida].LatMinutes,MyPlanRows[UltimaRigaValida].LatSeconds,MyPlanRows[UltimaRigaValida].SouthHemisphere,false)+", ";
 							MyLine=MyLine+LatLonFS2004(MyPlanRows[UltimaRigaValida].LonDegrees,MyPlanRows[UltimaRigaValida].LonMinutes,MyPlanRows[UltimaRigaValida].LonSeconds,MyPlanRows[UltimaRigaValida].WestHemisphere,true)+", ";
 							MyLine=MyLine+AltitudeFS2004(MyPlanRows[UltimaRigaValida].Altitude);
-							tb.WriteLine(MyLine);
-							tb.WriteLine("departure_name="+MyPlanRows[0].IDDescription);
-							tb.WriteLine("destination_name="+MyPlanRows[UltimaRigaValida].IDDescription);
+							PlnFile.WriteLine(MyLine);
+							PlnFile.WriteLine("departure_name="+MyPlanRows[0].IDDescription);
+							PlnFile.WriteLine("destination_name="+MyPlanRows[UltimaRigaValida].IDDescription);
 							
 							for(MyIndex=0; MyIndex<MyPlanRows.Length; MyIndex++)
 							{
@@ -747,10 +747,10 @@ namespace VallaRix.FU.FlightPlan
 								MyLine=MyLine+LatLonFS2004(MyPlanRows[MyIndex].LatDegrees,MyPlanRows[MyIndex].LatMinutes,MyPlanRows[MyIndex].LatSeconds,MyPlanRows[MyIndex].SouthHemisphere,false)+", ";
 								MyLine=MyLine+LatLonFS2004(MyPlanRows[MyIndex].LonDegrees,MyPlanRows[MyIndex].LonMinutes,MyPlanRows[MyIndex].LonSeconds,MyPlanRows[MyIndex].WestHemisphere,true)+", ";
 								MyLine=MyLine+AltitudeFS2004(MyPlanRows[MyIndex].Altitude);
-								tb.WriteLine(MyLine);
+								PlnFile.WriteLine(MyLine);
 							}
 							
-							tb.Close();
+							PlnFile.Close();
 							#endregion salva in formato Microsoft Flight Simulator
 							break;
 							
@@ -887,7 +887,7 @@ namespace VallaRix.FU.FlightPlan
 			catch(Exception MyError)
 			{
 				MessageBox.Show(MyError.Message,Language.SaveErr);
-				if(tb!=null) {tb.Close();}
+				if(PlnFile!=null) {PlnFile.Close();}
 				if(MyFile!=null) {MyFile.Close();}
 				readytosave=false;
 			}

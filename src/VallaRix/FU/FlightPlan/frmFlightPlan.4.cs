@@ -102,8 +102,8 @@ namespace VallaRix.FU.FlightPlan
 					writer.Write(bzero);
 					for (int k=0; k < 9; k++)
 						writer.Write(bzero);
-					writer.Write((int) 1);			// definition start destination
-					writer.Write((int) 0);			// Ident Icon
+					writer.Write(1);			// definition start destination
+					writer.Write(0);			// Ident Icon
 					writer.Write(MySortedPlanRows[i].Icon);
 					for (int k=0; k < 3; k++)
 						writer.Write(bzero);
@@ -194,7 +194,7 @@ namespace VallaRix.FU.FlightPlan
 					{
 						if (i > 0)
 						{
-							writer.Write((int) 2);		// 0==curve between 2 points, 2==line between 2 points?
+							writer.Write(2);		// 0==curve between 2 points, 2==line between 2 points?
 							ent = (int) ((MyPlanRows[i-1].LatitudeDecimal / 180.0) * 2147483648.0);
 							writer.Write(ent);
 							ent = (int) ((MyPlanRows[i-1].LongitudeDecimal / 180.0) * 2147483648.0);
@@ -275,7 +275,7 @@ namespace VallaRix.FU.FlightPlan
 						for (int k=0; k < 17; k++)
 							writer.Write(bzero);			// others
 					}  // for
-					writer.Write((int) 0);
+					writer.Write(0);
 					writer.Write((byte) 1);
 					writer.Write((byte) 2);		// number of available lines
 					writer.Write(bzero);
@@ -578,7 +578,7 @@ namespace VallaRix.FU.FlightPlan
 					writer.Write((float) 0);				// Angle
 					writer.Write((byte) 139);			// Color
 					writer.Write((ushort) 0xFFFF);
-					writer.Write((int) 0xFFFF);
+					writer.Write(0xFFFF);
 					writer.Write((byte) 0);				// Effects
 					writer.Write((byte) 0);				// Underline
 					writer.Write((byte) 0);				// Strikethough

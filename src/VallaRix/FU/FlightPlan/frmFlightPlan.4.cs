@@ -457,7 +457,7 @@ namespace VallaRix.FU.FlightPlan
 			{
 				string t;
 				int tsec;
-				byte tmax;
+				byte RouteStart;
 				// The time stamp is the number of seconds since 31 Dec 1989. Abs keeps it
 				// positive, and the cast to int limits it to about 68 years from that date.
 				DateTime DT0 = new DateTime(1989,12,31);
@@ -601,10 +601,10 @@ namespace VallaRix.FU.FlightPlan
 					writer.Write((byte) 3);				// Display option : 3 => Icon and Text
 					// Only the first route point is flagged as the start.
 					if (i==0)
-						tmax = 1;
+						RouteStart = 1;
 					else
-						tmax = 0;
-					writer.Write(tmax);		// start
+						RouteStart = 0;
+					writer.Write(RouteStart);		// start
 					writer.Write(0);							// unknown
 					writer.Write((short) 0);						// unknown
 					writer.Write((float) ft2m(MyPlanRows[i].Altitude));			// Altitude
@@ -627,7 +627,7 @@ namespace VallaRix.FU.FlightPlan
 		private void WriteRte(string RteName)
 		{
 			string PointLine;
-			double UnixFlightDate;
+			double WaypointDate;
 			string PointComment;
 			int SequentialPoint;
 			// Color is indexed by route number. OziRteIndex must stay below Color.Length (100), or
@@ -650,7 +650,7 @@ namespace VallaRix.FU.FlightPlan
 			// It is always the current time, not the flight date.
 			DateTime DT0 = new DateTime(1899,12,30);
 			DateTime DT1 = DateTime.Now;
-			UnixFlightDate = (DT1-DT0).TotalDays;
+			WaypointDate = (DT1-DT0).TotalDays;
 			StreamWriter SW = null;
 			try
 			{
@@ -688,7 +688,7 @@ namespace VallaRix.FU.FlightPlan
 					PointLine = PointLine + MyPlanRows[i].IDDescription.Replace(',','Ñ')+",";
 					PointLine = PointLine + MyPlanRows[i].LatitudeDecimal.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
 					PointLine = PointLine + MyPlanRows[i].LongitudeDecimal.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
-					PointLine = PointLine + UnixFlightDate.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
+					PointLine = PointLine + WaypointDate.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
 					PointLine = PointLine + " 0, 1, 3,         0,     "+Color[OziRteIndex]+",";
 					PointComment = MyPlanRows[i].Description.Replace(',','Ñ');;
 					// The comment is cut to 40 characters.
@@ -718,12 +718,12 @@ namespace VallaRix.FU.FlightPlan
 		private void WriteOziWpt(string WptName)
 		{
 			string PointLine;
-			double UnixFlightDate;
+			double WaypointDate;
 			string PointComment;
 			int SequentialPoint;
 			DateTime DT0 = new DateTime(1899,12,30);
 			DateTime DT1 = DateTime.Now;
-			UnixFlightDate = (DT1-DT0).TotalDays;
+			WaypointDate = (DT1-DT0).TotalDays;
 			try
 			{
 				StreamWriter SW;
@@ -740,7 +740,7 @@ namespace VallaRix.FU.FlightPlan
 					PointLine = PointLine + MyPlanRows[i].IDDescription.Replace(',','Ñ')+",";
 					PointLine = PointLine + MyPlanRows[i].LatitudeDecimal.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
 					PointLine = PointLine + MyPlanRows[i].LongitudeDecimal.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
-					PointLine = PointLine + UnixFlightDate.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
+					PointLine = PointLine + WaypointDate.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
 					PointLine += " 0, 1, 3,         0,     65535,";
 					PointComment = MyPlanRows[i].Description.Replace(',','Ñ');;
 					if (PointComment.Length > 40)

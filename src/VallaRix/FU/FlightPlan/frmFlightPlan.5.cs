@@ -37,7 +37,7 @@ namespace VallaRix.FU.FlightPlan {
 				int IconClass;
 				int	Elevation;
 				string	D_Description;
-				string	IconName;
+				string	PointDescription;
 				int Counter;
 
 				//Open .gtm file for reading
@@ -198,8 +198,8 @@ namespace VallaRix.FU.FlightPlan {
 						BytePosition = br.ReadInt16();	// string length
 						TheSymbols = new char[BytePosition];
 						TheSymbols = br.ReadChars(BytePosition);
-						IconName = new string(TheSymbols);
-						IconName = IconName.TrimEnd(new char[0]);
+						PointDescription = new string(TheSymbols);
+						PointDescription = PointDescription.TrimEnd(new char[0]);
 						BytePosition = br.ReadInt16();	// string length
 						TheSymbols = new char[BytePosition];
 						TheSymbols = br.ReadChars(BytePosition);
@@ -219,7 +219,7 @@ namespace VallaRix.FU.FlightPlan {
 						BytePosition = br.ReadInt16();
 						MyPlanRows[Counter] = new PlanItem(	D_Description, LatDegrees, LatMinutes, LatSeconds, NorthSouth,
 							LonDegrees, LonMinutes, LonSeconds, EastWest, Elevation, Altitude, Speed,
-							0, 0, 0, IconClass, IconName);
+							0, 0, 0, IconClass, PointDescription);
 
 					}
 					CloseDBIconConnection();
@@ -272,7 +272,7 @@ namespace VallaRix.FU.FlightPlan {
 			string	Description;
 			string	D_Description;
 			int Counter, Counter1;
-			int  Found;
+			int  NotFound;
 			int ElCount;
 
 			int ChunkLength;
@@ -398,17 +398,17 @@ namespace VallaRix.FU.FlightPlan {
 				// The first waypoint whose IDDescription matches each action is used. An unmatched
 				// action shows a message and leaves its row null.
 				MyPlanRows = new PlanItem[ActionsToRead];
-				Found=0;
+				NotFound=0;
 				for (Counter=0; Counter<ActionsToRead; Counter++) {
-					Found=1;
+					NotFound=1;
 					for (Counter1=0; Counter1<MyFPRows.Length; Counter1++) {
 						if (MyFPRows[Counter1].IDDescription == Actions[Counter]) {
 							MyPlanRows[Counter]=MyFPRows[Counter1];
-							Found=0;
+							NotFound=0;
 							break;
 						}
 					}
-					if (Found==1) {
+					if (NotFound==1) {
 						MessageBox.Show(Actions[Counter] + " " + Language.LoadMpsWpErr + ".", Language.LoadMpsErr);
 					}
 				}

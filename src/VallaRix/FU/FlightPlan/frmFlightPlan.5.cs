@@ -214,11 +214,11 @@ namespace VallaRix.FU.FlightPlan {
 						BytePosition = br.ReadInt16();
 						DummySingle	= br.ReadSingle();	// Elevation
 						// Elevation is stored in metres in the file and converted to feet.
-						Elevation = m2ft(DummySingle);
-						Altitude = 0;	// Set it to 0 feet
+						Altitude = m2ft(DummySingle);
+						Elevation = 0;	// Set it to 0 feet
 						BytePosition = br.ReadInt16();
 						MyPlanRows[Counter] = new PlanItem(	D_Description, LatDegrees, LatMinutes, LatSeconds, NorthSouth,
-							LonDegrees, LonMinutes, LonSeconds, EastWest, Elevation, Altitude, Speed,
+							LonDegrees, LonMinutes, LonSeconds, EastWest, Altitude, Elevation, Speed,
 							0, 0, 0, IconClass, PointDescription);
 
 					}

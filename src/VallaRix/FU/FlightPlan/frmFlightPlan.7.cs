@@ -414,7 +414,7 @@ namespace VallaRix.FU.FlightPlan
 		private double deg2rad(double deg)
 		{
 	
-			return (deg * System.Math.PI / (double)180.0);
+			return (deg * System.Math.PI / 180.0);
 		}
 
 		private double rad2deg(double rad)

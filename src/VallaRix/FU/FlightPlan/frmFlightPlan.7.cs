@@ -351,9 +351,9 @@ namespace VallaRix.FU.FlightPlan
 		/// <summary>
 		/// Metres to feet, rounded. For example, 305 m becomes 1001 ft.
 		/// </summary>
-		private int m2ft (float ft)
+		private int m2ft (float m)
 		{
-			return (int)System.Math.Round (ft / 0.3048);
+			return (int)System.Math.Round (m / 0.3048);
 		}
 
 		private void VerticalGridLine(Pen gridPen, float left, float top,  float width,  float height,  float[] ColPos,  PrintPageEventArgs ev)

@@ -40,7 +40,7 @@ namespace VallaRix.FU.FlightPlan
 			SolidBrush sbblue = new SolidBrush(Color.Blue);
 			SolidBrush sbgreen = new SolidBrush(Color.Green);
 			SolidBrush sbviolet = new SolidBrush(Color.Magenta);
-			SolidBrush sbMagenta = new SolidBrush(Color.Red);
+			SolidBrush sbLink = new SolidBrush(Color.Red);
 			Pen gridPen = new Pen(Color.Gray, 1); 
 
 			float y;
@@ -314,7 +314,7 @@ namespace VallaRix.FU.FlightPlan
 
 			SF.Alignment = StringAlignment.Near;
 			stringRectangle = new RectangleF(LeftMargin + ((ev.MarginBounds.Right - LeftMargin) - 128) / 2 - 100 + 140, ev.PageBounds.Height - 4 * AFont.GetHeight(ev.Graphics), 440, AFont.GetHeight(ev.Graphics));
-			ev.Graphics.DrawString("http://www.navplanner.example " , AFont, sbMagenta, stringRectangle, SF);
+			ev.Graphics.DrawString("http://www.navplanner.example " , AFont, sbLink, stringRectangle, SF);
 
 			
 			
@@ -333,7 +333,7 @@ namespace VallaRix.FU.FlightPlan
 			sbblue.Dispose();
 			sbgreen.Dispose();
 			sbviolet.Dispose();
-			sbMagenta.Dispose();
+			sbLink.Dispose();
 			gridPen.Dispose();
 			AFont.Dispose();
 			TitleFont.Dispose();

@@ -23,7 +23,7 @@ namespace VallaRix.FU.FlightPlan
 			float MyYRow = 0;
 			float MyXCol, MyYRowColl;
 			String MyStr;
-			int MyHeaderHeight;
+			int MyLastRow;
 			System.Drawing.RectangleF MyRect;
 			System.Drawing.StringFormat MyStringFormat;
 			float[] MyXColl;
@@ -36,7 +36,7 @@ namespace VallaRix.FU.FlightPlan
 
 			MyXCol = ev.MarginBounds.Left;
 			int MyCounter = 0;
-			MyHeaderHeight = 0;
+			MyLastRow = 0;
 			MyStringFormat = new StringFormat();
 			// Column boundaries as offsets from the left margin. Column i spans MyXColl[i] to
 			// MyXColl[i+1], and MyXColl[10] (710) is the right edge of every rule and fill. For
@@ -101,7 +101,7 @@ namespace VallaRix.FU.FlightPlan
 			{ 
 				// First page, prints some fields for manual compiling
 				
-				MyHeaderHeight = 10;
+				MyLastRow = 10;
 				// -- Draw background
 				// -- Draw taken off datetime rectangle
 				// -- Draw runway
@@ -159,7 +159,7 @@ namespace VallaRix.FU.FlightPlan
 			}
 			else
 			{
-				MyHeaderHeight = 11;
+				MyLastRow = 11;
 			}
 
 			// -- Draw background
@@ -297,7 +297,7 @@ namespace VallaRix.FU.FlightPlan
 			MyYRow += 1;
 
 			// -- Print the rest
-			while ((ItemToPrint < MyPlanRows.Length - 1) && (MyCounter <= MyHeaderHeight))
+			while ((ItemToPrint < MyPlanRows.Length - 1) && (MyCounter <= MyLastRow))
 			{
 				MyStringFormat.Alignment = StringAlignment.Near;
 
@@ -521,10 +521,10 @@ namespace VallaRix.FU.FlightPlan
 				ItemToPrint++;
 				MyCounter++;
 			}
-			// Empty ruled rows fill the page up to MyHeaderHeight rows, so a short final page
+			// Empty ruled rows fill the page up to MyLastRow rows, so a short final page
 			// still shows the full grid. After a full page MyCounter is already past this limit,
 			// so no filler is drawn.
-			while (MyCounter <= MyHeaderHeight - 1)
+			while (MyCounter <= MyLastRow - 1)
 			{
 				// -- Alt Header
 				MyPath = new System.Drawing.Drawing2D.GraphicsPath();
@@ -566,7 +566,7 @@ namespace VallaRix.FU.FlightPlan
 			// Suppose the first page uses all 11 slots and exactly 11 legs exist. Then MyCounter
 			// ends at 11 > 10, so another page is requested. On that page 11 filler rows are
 			// drawn, and then the landing box fits because 11 <= 11.
-			if (ItemToPrint >= MyPlanRows.Length - 1 && MyCounter <= MyHeaderHeight)
+			if (ItemToPrint >= MyPlanRows.Length - 1 && MyCounter <= MyLastRow)
 			{
 				// -- Print blank fields
 				// -- Draw background
@@ -644,7 +644,7 @@ namespace VallaRix.FU.FlightPlan
 			ev.Graphics.DrawString("http://www.flightplanner.example ", MyInfoFontBold, MyRedBrush, MyRect, MyStringFormat);
 
 			// -- Restore default values or continue
-			if (ItemToPrint < MyPlanRows.Length - 1 || MyCounter > MyHeaderHeight)
+			if (ItemToPrint < MyPlanRows.Length - 1 || MyCounter > MyLastRow)
 			{
 				ev.HasMorePages = true;
 			}

@@ -102,8 +102,8 @@ namespace VallaRix.FU.FlightPlan
 					writer.Write(bzero);
 					for (int k=0; k < 9; k++)
 						writer.Write(bzero);
-					writer.Write((int) 1);			// definition start destination
-					writer.Write((int) 0);			// Ident Icon
+					writer.Write(1);			// definition start destination
+					writer.Write(0);			// Ident Icon
 					writer.Write(MySortedPlanRows[i].Icon);
 					for (int k=0; k < 3; k++)
 						writer.Write(bzero);
@@ -194,7 +194,7 @@ namespace VallaRix.FU.FlightPlan
 					{
 						if (i > 0)
 						{
-							writer.Write((int) 2);		// 0==curve between 2 points, 2==line between 2 points?
+							writer.Write(2);		// 0==curve between 2 points, 2==line between 2 points?
 							ent = (int) ((MyPlanRows[i-1].LatitudeDecimal / 180.0) * 2147483648.0);
 							writer.Write(ent);
 							ent = (int) ((MyPlanRows[i-1].LongitudeDecimal / 180.0) * 2147483648.0);
@@ -275,7 +275,7 @@ namespace VallaRix.FU.FlightPlan
 						for (int k=0; k < 17; k++)
 							writer.Write(bzero);			// others
 					}  // for
-					writer.Write((int) 0);
+					writer.Write(0);
 					writer.Write((byte) 1);
 					writer.Write((byte) 2);		// number of available lines
 					writer.Write(bzero);
@@ -457,7 +457,7 @@ namespace VallaRix.FU.FlightPlan
 			{
 				string t;
 				int tsec;
-				byte tmax;
+				byte RouteStart;
 				// The time stamp is the number of seconds since 31 Dec 1989. Abs keeps it
 				// positive, and the cast to int limits it to about 68 years from that date.
 				DateTime DT0 = new DateTime(1989,12,31);
@@ -578,7 +578,7 @@ namespace VallaRix.FU.FlightPlan
 					writer.Write((float) 0);				// Angle
 					writer.Write((byte) 139);			// Color
 					writer.Write((ushort) 0xFFFF);
-					writer.Write((int) 0xFFFF);
+					writer.Write(0xFFFF);
 					writer.Write((byte) 0);				// Effects
 					writer.Write((byte) 0);				// Underline
 					writer.Write((byte) 0);				// Strikethough
@@ -601,10 +601,10 @@ namespace VallaRix.FU.FlightPlan
 					writer.Write((byte) 3);				// Display option : 3 => Icon and Text
 					// Only the first route point is flagged as the start.
 					if (i==0)
-						tmax = 1;
+						RouteStart = 1;
 					else
-						tmax = 0;
-					writer.Write(tmax);		// start
+						RouteStart = 0;
+					writer.Write(RouteStart);		// start
 					writer.Write(0);							// unknown
 					writer.Write((short) 0);						// unknown
 					writer.Write((float) ft2m(MyPlanRows[i].Altitude));			// Altitude
@@ -627,7 +627,7 @@ namespace VallaRix.FU.FlightPlan
 		private void WriteRte(string RteName)
 		{
 			string PointLine;
-			double UnixFlightDate;
+			double WaypointDate;
 			string PointComment;
 			int SequentialPoint;
 			// Color is indexed by route number. OziRteIndex must stay below Color.Length (100), or
@@ -650,7 +650,7 @@ namespace VallaRix.FU.FlightPlan
 			// It is always the current time, not the flight date.
 			DateTime DT0 = new DateTime(1899,12,30);
 			DateTime DT1 = DateTime.Now;
-			UnixFlightDate = (DT1-DT0).TotalDays;
+			WaypointDate = (DT1-DT0).TotalDays;
 			StreamWriter SW = null;
 			try
 			{
@@ -688,7 +688,7 @@ namespace VallaRix.FU.FlightPlan
 					PointLine = PointLine + MyPlanRows[i].IDDescription.Replace(',','Ñ')+",";
 					PointLine = PointLine + MyPlanRows[i].LatitudeDecimal.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
 					PointLine = PointLine + MyPlanRows[i].LongitudeDecimal.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
-					PointLine = PointLine + UnixFlightDate.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
+					PointLine = PointLine + WaypointDate.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
 					PointLine = PointLine + " 0, 1, 3,         0,     "+Color[OziRteIndex]+",";
 					PointComment = MyPlanRows[i].Description.Replace(',','Ñ');;
 					// The comment is cut to 40 characters.
@@ -718,12 +718,12 @@ namespace VallaRix.FU.FlightPlan
 		private void WriteOziWpt(string WptName)
 		{
 			string PointLine;
-			double UnixFlightDate;
+			double WaypointDate;
 			string PointComment;
 			int SequentialPoint;
 			DateTime DT0 = new DateTime(1899,12,30);
 			DateTime DT1 = DateTime.Now;
-			UnixFlightDate = (DT1-DT0).TotalDays;
+			WaypointDate = (DT1-DT0).TotalDays;
 			try
 			{
 				StreamWriter SW;
@@ -740,7 +740,7 @@ namespace VallaRix.FU.FlightPlan
 					PointLine = PointLine + MyPlanRows[i].IDDescription.Replace(',','Ñ')+",";
 					PointLine = PointLine + MyPlanRows[i].LatitudeDecimal.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
 					PointLine = PointLine + MyPlanRows[i].LongitudeDecimal.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
-					PointLine = PointLine + UnixFlightDate.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
+					PointLine = PointLine + WaypointDate.ToString(CultureInfo.CreateSpecificCulture("en-US"))+",";
 					PointLine += " 0, 1, 3,         0,     65535,";
 					PointComment = MyPlanRows[i].Description.Replace(',','Ñ');;
 					if (PointComment.Length > 40)

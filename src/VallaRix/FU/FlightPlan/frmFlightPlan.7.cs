@@ -40,7 +40,7 @@ namespace VallaRix.FU.FlightPlan
 			SolidBrush sbblue = new SolidBrush(Color.Blue);
 			SolidBrush sbgreen = new SolidBrush(Color.Green);
 			SolidBrush sbviolet = new SolidBrush(Color.Magenta);
-			SolidBrush sbMagenta = new SolidBrush(Color.Red);
+			SolidBrush sbLink = new SolidBrush(Color.Red);
 			Pen gridPen = new Pen(Color.Gray, 1); 
 
 			float y;
@@ -314,7 +314,7 @@ namespace VallaRix.FU.FlightPlan
 
 			SF.Alignment = StringAlignment.Near;
 			stringRectangle = new RectangleF(LeftMargin + ((ev.MarginBounds.Right - LeftMargin) - 128) / 2 - 100 + 140, ev.PageBounds.Height - 4 * AFont.GetHeight(ev.Graphics), 440, AFont.GetHeight(ev.Graphics));
-			ev.Graphics.DrawString("http://www.navplanner.example " , AFont, sbMagenta, stringRectangle, SF);
+			ev.Graphics.DrawString("http://www.navplanner.example " , AFont, sbLink, stringRectangle, SF);
 
 			
 			
@@ -333,7 +333,7 @@ namespace VallaRix.FU.FlightPlan
 			sbblue.Dispose();
 			sbgreen.Dispose();
 			sbviolet.Dispose();
-			sbMagenta.Dispose();
+			sbLink.Dispose();
 			gridPen.Dispose();
 			AFont.Dispose();
 			TitleFont.Dispose();
@@ -351,9 +351,9 @@ namespace VallaRix.FU.FlightPlan
 		/// <summary>
 		/// Metres to feet, rounded. For example, 305 m becomes 1001 ft.
 		/// </summary>
-		private int m2ft (float ft)
+		private int m2ft (float m)
 		{
-			return (int)System.Math.Round (ft / 0.3048);
+			return (int)System.Math.Round (m / 0.3048);
 		}
 
 		private void VerticalGridLine(Pen gridPen, float left, float top,  float width,  float height,  float[] ColPos,  PrintPageEventArgs ev)
@@ -414,7 +414,7 @@ namespace VallaRix.FU.FlightPlan
 		private double deg2rad(double deg)
 		{
 	
-			return (deg * System.Math.PI / (double)180.0);
+			return (deg * System.Math.PI / 180.0);
 		}
 
 		private double rad2deg(double rad)

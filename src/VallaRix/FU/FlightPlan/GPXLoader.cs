@@ -19,8 +19,6 @@ namespace VallaRix.FU.FlightPlan{
 		/// is empty.
 		/// </summary>
 		public PlanItem[] LoadGPXWaypoints(string sFile,int wptDefaultIcon){
-			ILanguage FrmPlanLanguage=new English();
-			
 			double wptLatitude;
 			int wptLatitudeDegrees;
 			int wptLatitudeMinutes;

@@ -414,7 +414,7 @@ namespace VallaRix.FU.FlightPlan
 		//other methods
 		private string sexagesimal2string(int degrees, int minutes, int seconds, bool Hemisphere, bool longitude)
 		{
-			int sx, sy, sz;
+			int sx;
 			string h, res, h1;
 			int mylength;
 			// Longitude degrees go up to 180, so they are padded to three digits; latitude needs
@@ -430,18 +430,16 @@ namespace VallaRix.FU.FlightPlan
 			// The sign is carried by the hemisphere flag, so a negative degree value is shown
 			// unsigned. Minutes and seconds are not made positive.
 			sx=Math.Abs(degrees);
-			sy=minutes;
-			sz=seconds;
 			
 			// Left pad with zeros and keep the last digits; a longer value is cut. For example, 7
 			// becomes "07" and 123 seconds becomes "23".
 			h1="000" + sx.ToString();
 			h1=h1.Substring(h1.Length - mylength);
 			res=h1 + "°";
-			h1="00" + sy.ToString();
+			h1="00" + minutes.ToString();
 			h1=h1.Substring(h1.Length -2);
 			res=res + h1 + "'";
-			h1="00" + sz.ToString();
+			h1="00" + seconds.ToString();
 			h1=h1.Substring(h1.Length -2);
 			res=res + h1 + "\"" + h;
 			

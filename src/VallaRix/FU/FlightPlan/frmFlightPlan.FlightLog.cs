@@ -27,7 +27,7 @@ namespace VallaRix.FU.FlightPlan
 			System.Drawing.RectangleF MyRect;
 			System.Drawing.StringFormat MyStringFormat;
 			float[] MyXColl;
-			System.Drawing.Font MyInfoFont, MyInfoFontBold, MyHeaderFont, MyTinyFont, MyBigVersionFont;
+			System.Drawing.Font MyInfoFont, MyInfoFontBold, MyHeaderFont, MyTinyFont, MyBigTitleFont;
 			System.Drawing.SolidBrush MyBlackBrush, MyWhiteBrush, MyRedBrush, MyBlueBrush;
 			System.Drawing.SolidBrush MyGreenBrush, MyMagentaBrush, MyLightGrayBrush, MyGrayBrush, MyYellowBrush, MyCyanBrush;
 			Pen MyPen, MyBlackPen;
@@ -47,7 +47,7 @@ namespace VallaRix.FU.FlightPlan
 			MyInfoFontBold = new Font("Arial", 12, FontStyle.Bold);
 			MyHeaderFont = new Font("Arial", 10, FontStyle.Bold);
 			MyTinyFont = new Font("Arial", 7, FontStyle.Regular);
-			MyBigVersionFont = new Font("Arial", 24);
+			MyBigTitleFont = new Font("Arial", 24);
 			MyBlackBrush = new SolidBrush(Color.Black);
 			MyWhiteBrush = new SolidBrush(Color.White);
 			MyRedBrush = new SolidBrush(Color.Red);
@@ -67,7 +67,7 @@ namespace VallaRix.FU.FlightPlan
 			// therefore sets Alignment and LineAlignment again before it draws. Moving a block
 			// means checking which alignment it inherits.
 			MyStringFormat.Alignment = StringAlignment.Center;
-			MyRect = new System.Drawing.RectangleF(MyXCol, MyYRowColl, ev.MarginBounds.Width, MyBigVersionFont.GetHeight(ev.Graphics));
+			MyRect = new System.Drawing.RectangleF(MyXCol, MyYRowColl, ev.MarginBounds.Width, MyBigTitleFont.GetHeight(ev.Graphics));
             // The title is "PlanID-" followed by FPTitle, or by the first and last point
             // descriptions when FPTitle is empty. The fallback reads MyPlanRows[0], so it needs at
             // least one row.
@@ -89,8 +89,8 @@ namespace VallaRix.FU.FlightPlan
                 MyString += MyPlanRows[0].IDDescription + " / " + MyPlanRows[MyPlanRows.Length - 1].IDDescription;
             }
 
-            ev.Graphics.DrawString(MyString, MyBigVersionFont, MyRedBrush, MyRect, MyStringFormat);
-			MyYRow += MyBigVersionFont.GetHeight(ev.Graphics);
+            ev.Graphics.DrawString(MyString, MyBigTitleFont, MyRedBrush, MyRect, MyStringFormat);
+			MyYRow += MyBigTitleFont.GetHeight(ev.Graphics);
 			ev.Graphics.DrawLine(MyPen, MyXCol, MyYRow, MyXCol + MyXColl[10], MyYRow);
 			MyYRow++;
 
@@ -671,7 +671,7 @@ namespace VallaRix.FU.FlightPlan
 			MyInfoFontBold.Dispose();
 			MyHeaderFont.Dispose();
 			MyTinyFont.Dispose();
-			MyBigVersionFont.Dispose();
+			MyBigTitleFont.Dispose();
 			MyPen.Dispose();
 			MyBlackPen.Dispose();
 			MyStringFormat.Dispose();
